@@ -48,7 +48,7 @@ namespace Org.Apache.Lucene.Portmobile.File {
 				return;
 
 			var id_ctor = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (id_ctor.Handle, JniHandleOwnership.Transfer);
+			SetHandle (id_ctor.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 	}

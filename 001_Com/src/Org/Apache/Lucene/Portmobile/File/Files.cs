@@ -62,7 +62,7 @@ namespace Org.Apache.Lucene.Portmobile.File {
 			var id_ctor = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// Ownership moves to this wrapper before FinishCreateInstance runs the Java
 			// constructor, so the reference is released even if that constructor throws.
-			SetHandle (id_ctor.Handle, JniHandleOwnership.Transfer);
+			SetHandle (id_ctor.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

@@ -9,7 +9,7 @@ namespace Com.Zenvalor.Nim.Uikit.Business.Recent
     //
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.zenvalor.nim.uikit.business.recent']/interface[@name='RecentContactsCallback']"
     [global::Android.Runtime.Register("com/zenvalor/nim/uikit/business/recent/RecentContactsCallback", "", "Com.Zenvalor.Nim.Uikit.Business.Recent.IRecentContactsCallbackInvoker")]
-    public interface IRecentContactsCallback : global::Java.Interop.IJavaPeerable
+    public interface IRecentContactsCallback : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
     {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.zenvalor.nim.uikit.business.recent']/interface[@name='RecentContactsCallback']/method[@name='getDigestOfAttachment' and count(parameter)=2 and parameter[1][@type='com.zenvalor.nimlib.sdk.msg.model.RecentContact'] and parameter[2][@type='com.zenvalor.nimlib.sdk.msg.attachment.MsgAttachment']]"

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Lang.References;
 using Java.Util;
 
 

@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Lang.References;
 using Java.Util;
 
 namespace Com.Zenvalor.Nim.Uikit.Common.Framework.Infra

@@ -1,0 +1,28 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Apache.Lucene.Index {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.lucene.index']/class[@name='ReaderSlice']"
+	[global::Android.Runtime.Register ("org/apache/lucene/index/ReaderSlice", DoNotGenerateAcw=true)]
+	public sealed class ReaderSlice : global::Java.Lang.Object {
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/apache/lucene/index/ReaderSlice", typeof (ReaderSlice));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal ReaderSlice (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Apache.Lucene.Util {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.lucene.util']/class[@name='AttributeSource']"
+	[global::Android.Runtime.Register ("org/apache/lucene/util/AttributeSource", DoNotGenerateAcw=true)]
+	public class AttributeSource : global::Java.Lang.Object {
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/apache/lucene/util/AttributeSource", typeof (AttributeSource));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected AttributeSource (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
