@@ -193,10 +193,9 @@ namespace RaldeVik.Student
             }
 
             var response = await RestService.SendRequest(
-                formData: formData,
-                service: "account",
-                function: "get_head",
-                showLoading: false);
+                formData,
+                "account",
+                "get_head");
 
             if (response.Code != RequestResultCode.Success)
             {

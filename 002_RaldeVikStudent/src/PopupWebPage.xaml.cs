@@ -1,5 +1,4 @@
 using RaldeVik.Shared.Control;
-using RaldeVik.Shared.Data.Excercise;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -133,6 +133,8 @@ namespace Android.OS {
 			this.looper = looper;
 		}
 
+		public Looper Looper => looper;
+
 		public bool Post (Action action)
 		{
 			looper.Queue.Enqueue (action, TimeSpan.Zero);

@@ -1,14 +1,8 @@
-// Stand-in for the Android framework classes of Mono.Android that the bindings name.
+// Stand-in for the small Android framework types of Mono.Android that the bindings and the app
+// name: permissions, bundles, bitmaps, drawables. The classes with more behaviour have a file of
+// their namespace (Android.App.cs, Android.Content.cs, Android.Views.cs, ...).
 using System;
 using Android.Runtime;
-
-namespace Android.Content {
-	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public abstract class Context : Java.Lang.Object {
-		protected Context () { }
-		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
 
 namespace Android.Content.PM {
 	public enum Permission {
@@ -24,31 +18,22 @@ namespace Android.OS {
 	}
 }
 
-namespace Android.App {
-	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : Android.Content.Context {
-		public Activity () { }
-		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	[Register ("android/app/Application", DoNotGenerateAcw = true)]
-	public class Application : Android.Content.Context {
-		public Application () { }
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
-
-namespace Android.Content.Res {
-	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
-	public class Resources : Java.Lang.Object {
-		public Resources () { }
-	}
-}
-
 namespace Android.Graphics {
+	/// <summary>A decoded image: its size only, as nothing here has pixels to show.</summary>
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
 	public sealed class Bitmap : Java.Lang.Object {
 		internal Bitmap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		internal Bitmap (int width, int height, int resourceId)
+		{
+			Width = width;
+			Height = height;
+			ResourceId = resourceId;
+		}
+
+		public int Width { get; }
+		public int Height { get; }
+		internal int ResourceId { get; }
 
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
 		public sealed class CompressFormat : Java.Lang.Enum {
@@ -58,6 +43,13 @@ namespace Android.Graphics {
 
 	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
 	public class BitmapFactory : Java.Lang.Object {
+		/// <summary>The size a launcher icon decodes to on this device: 48 dp at density 2.</summary>
+		const int IconPixels = 96;
+
+		/// <summary>Decodes an image resource; null for the id 0, which names no resource.</summary>
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) =>
+			id == 0 ? null : new Bitmap (IconPixels, IconPixels, id);
+
 		[Register ("android/graphics/BitmapFactory$Options", DoNotGenerateAcw = true)]
 		public class Options : Java.Lang.Object {
 			public Options () { }
@@ -69,6 +61,26 @@ namespace Android.Graphics.Drawables {
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
 	public abstract class Drawable : Java.Lang.Object {
 		protected Drawable () { }
+
+		internal Color? FilterColor { get; private set; }
+		internal PorterDuff.Mode FilterMode { get; private set; }
+
+		/// <summary>Tints the drawable: it keeps the colour and blend mode.</summary>
+		public virtual void SetColorFilter (Color color, PorterDuff.Mode mode)
+		{
+			FilterColor = color;
+			FilterMode = mode;
+		}
+	}
+
+	/// <summary>A drawable resource of the app or the framework, known by its id.</summary>
+	internal sealed class ResourceDrawable : Drawable {
+		public ResourceDrawable (int resourceId)
+		{
+			ResourceId = resourceId;
+		}
+
+		public int ResourceId { get; }
 	}
 }
 
@@ -79,33 +91,10 @@ namespace Android.Text {
 	}
 }
 
-namespace Android.Views {
-	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object {
-		public View () { }
-	}
-}
-
 namespace Android.Widget {
-	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
-	public class TextView : Android.Views.View {
-		public TextView () { }
-	}
-
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
 	public class ImageView : Android.Views.View {
-		public ImageView () { }
-	}
-}
-
-namespace Java.IO {
-	[Register ("java/io/File", DoNotGenerateAcw = true)]
-	public class File : Java.Lang.Object {
-		public File (string path)
-		{
-			Path = path;
-		}
-
-		public string Path { get; }
+		public ImageView (Android.Content.Context context) : base (context) { }
+		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

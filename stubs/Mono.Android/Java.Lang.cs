@@ -1,6 +1,9 @@
 // Stand-in for the Java.Lang, Java.IO, Java.Util and Java.Nio peers of the Xamarin.Android
 // runtime. Java.Lang.Object is the managed peer of a Java instance in JNIEnv's peer table.
+// Java.Lang.Class names a managed type, and its fields are reached by .NET reflection; files are
+// files of this machine.
 using System;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
 
@@ -104,8 +107,36 @@ namespace Java.Lang {
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
+	public class RuntimeException : Exception {
+		public RuntimeException () { }
+		public RuntimeException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException {
+		public IllegalArgumentException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException {
+		public IllegalStateException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IllegalAccessException", DoNotGenerateAcw = true)]
+	public class IllegalAccessException : Exception {
+		public IllegalAccessException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/NoSuchFieldException", DoNotGenerateAcw = true)]
+	public class NoSuchFieldException : Exception {
+		public NoSuchFieldException (string message) : base (message) { }
+	}
+
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
 	public abstract class Enum : Object {
+		/// <summary>For the constants of a bound enum that are made in managed code.</summary>
+		protected Enum () { }
 		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
@@ -143,6 +174,60 @@ namespace Java.Lang {
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
 	public sealed class Class : Object {
 		internal Class (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		Class (System.Type type)
+		{
+			ManagedType = type;
+		}
+
+		/// <summary>The managed type this class stands for (null for a class only known by handle).</summary>
+		internal System.Type ManagedType { get; }
+
+		public string Name => ManagedType == null ? null : JNIEnv.GetJniName (ManagedType).Replace ('/', '.');
+
+		public static Class FromType (System.Type type) => new Class (type ?? throw new ArgumentNullException (nameof (type)));
+
+		/// <summary>A field declared by this class itself (not inherited), as Java's getDeclaredField.</summary>
+		public Reflect.Field GetDeclaredField (string name)
+		{
+			const BindingFlags declared = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+			var field = ManagedType?.GetField (name, declared);
+			if (field == null)
+				throw new NoSuchFieldException (name);
+			return new Reflect.Field (field);
+		}
+
+		public override string ToString () => "class " + Name;
+	}
+
+	/// <summary>Java's CharSequence: text handed across as a Java object.</summary>
+	[Register ("java/lang/CharSequence", "", "Java.Lang.ICharSequenceInvoker")]
+	public interface ICharSequence : IJavaObject {
+		char CharAt (int index);
+		int Length ();
+		string ToString ();
+	}
+
+	[Register ("java/lang/String", DoNotGenerateAcw = true)]
+	public sealed class String : Object, ICharSequence {
+		readonly string value;
+
+		public String (string value)
+		{
+			this.value = value ?? "";
+		}
+
+		public char CharAt (int index) => value [index];
+		public int Length () => value.Length;
+		public override string ToString () => value;
+	}
+
+	/// <summary>java.lang.System.</summary>
+	[Register ("java/lang/System", DoNotGenerateAcw = true)]
+	public sealed class JavaSystem : Object {
+		JavaSystem () { }
+
+		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
 	}
 
 	[Register ("java/lang/ClassLoader", DoNotGenerateAcw = true)]
@@ -169,7 +254,60 @@ namespace Java.Lang {
 	}
 }
 
+namespace Java.Lang.Reflect {
+	/// <summary>A field of a managed type, read and written by .NET reflection.</summary>
+	[Register ("java/lang/reflect/Field", DoNotGenerateAcw = true)]
+	public sealed class Field : Object {
+		readonly FieldInfo info;
+
+		internal Field (FieldInfo field)
+		{
+			info = field;
+		}
+
+		public string Name => info.Name;
+
+		/// <summary>As in Java, a non-public field is only written while Accessible is true.</summary>
+		public bool Accessible { get; set; }
+
+		public void Set (Object obj, Object value)
+		{
+			if (!Accessible && !info.IsPublic)
+				throw new IllegalAccessException (info.DeclaringType.FullName + "." + info.Name + " is not accessible");
+			if (!info.IsStatic && !info.DeclaringType.IsInstanceOfType (obj))
+				throw new IllegalArgumentException ("Can not set " + info.Name + " on " + obj?.GetType ().FullName);
+			info.SetValue (info.IsStatic ? null : obj, Unbox (value, info.FieldType));
+		}
+
+		/// <summary>Java boxes primitives (Integer for int...); a reference field takes the object.</summary>
+		static object Unbox (Object value, System.Type type)
+		{
+			if (value is Integer i && (type == typeof (int) || type == typeof (long) || type == typeof (float) || type == typeof (double)))
+				return Convert.ChangeType (i.Value, type);
+			if (value is String s && type == typeof (string))
+				return s.ToString ();
+			if (value == null ? !type.IsValueType : type.IsInstanceOfType (value))
+				return value;
+			throw new IllegalArgumentException ("Can not set " + type.FullName + " field to " + (value?.GetType ().FullName ?? "null"));
+		}
+	}
+}
+
 namespace Java.IO {
+	/// <summary>A path of this machine. The device's storage folders are real folders (see Android.App.ActivityThread).</summary>
+	[Register ("java/io/File", DoNotGenerateAcw = true)]
+	public class File : Java.Lang.Object {
+		public File (string path)
+		{
+			Path = path;
+		}
+
+		public string Path { get; }
+		public string CanonicalPath => System.IO.Path.GetFullPath (Path);
+
+		public override string ToString () => Path;
+	}
+
 	[Register ("java/io/Closeable", "", "Java.IO.ICloseableInvoker")]
 	public interface ICloseable : Java.Lang.IAutoCloseable {
 	}

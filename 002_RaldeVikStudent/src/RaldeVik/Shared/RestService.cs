@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Plugin.Connectivity;
-using RaldeVik.Shared.Config;
 using RaldeVik.Shared.Model;
 using RaldeVik.Shared.Service;
 using System;

@@ -1,0 +1,31 @@
+using Newtonsoft.Json;
+using RaldeVik.Shared.Service;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace RaldeVik.Shared.Model {
+	/// <summary>
+	/// The logged-in student, as the server answers a login.
+	/// </summary>
+	public class LoginInfo {
+		public string Id { get; set; }
+		public string Account { get; set; }
+		public string Password { get; set; }
+		public string Name { get; set; }
+		public string HeadImage { get; set; }
+		public string IMId { get; set; }
+		public string IMToken { get; set; }
+		public string CourseName { get; set; }
+		public string CourseName_zxs { get; set; }
+		public bool Actived { get; set; }
+		public bool Actived_zxs { get; set; }
+
+		public static Task<RequestResult> DoLoginAsync(string account, string password) {
+			return RestService.SendRequest(new Dictionary<string, string> {
+				{ "role", "5" },
+				{ "account", account },
+				{ "password", password },
+			}, "account", "login");
+		}
+	}
+}

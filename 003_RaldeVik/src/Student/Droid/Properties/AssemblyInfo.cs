@@ -1,0 +1,6 @@
+using RaldeVik.Shared.Droid;
+using Xamarin.Forms;
+
+// The Android implementations of the shared interfaces, for DependencyService.
+[assembly: Dependency(typeof(DroidMessagingManager))]
+[assembly: Dependency(typeof(NativeFunctionsDroid))]

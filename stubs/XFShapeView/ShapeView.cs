@@ -1,0 +1,71 @@
+// Stand-in for XFShapeView (XFShapeView.ShapeView, XFShapeView.ShapeType): a ContentView with
+// the shape's bindable properties the app sets (ShapeType, Color, BorderColor, BorderWidth,
+// CornerRadius). It holds one child as Content, as the control does. Drawing the shape is a
+// renderer's job, so nothing is drawn here.
+using Xamarin.Forms;
+
+namespace XFShapeView
+{
+    /// <summary>
+    /// The outline a ShapeView draws.
+    /// </summary>
+    public enum ShapeType
+    {
+        Box,
+        Circle
+    }
+
+    public class ShapeView : ContentView
+    {
+        public static readonly BindableProperty ShapeTypeProperty =
+            BindableProperty.Create(nameof(ShapeType), typeof(ShapeType), typeof(ShapeView), ShapeType.Box);
+
+        /// <summary>
+        /// Fill colour of the shape.
+        /// </summary>
+        public static readonly BindableProperty ColorProperty =
+            BindableProperty.Create(nameof(Color), typeof(Color), typeof(ShapeView), Color.Default);
+
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ShapeView), Color.Default);
+
+        public static readonly BindableProperty BorderWidthProperty =
+            BindableProperty.Create(nameof(BorderWidth), typeof(float), typeof(ShapeView), 0f);
+
+        /// <summary>
+        /// Corner radius of a Box, in dp.
+        /// </summary>
+        public static readonly BindableProperty CornerRadiusProperty =
+            BindableProperty.Create(nameof(CornerRadius), typeof(float), typeof(ShapeView), 0f);
+
+        public ShapeType ShapeType
+        {
+            get => (ShapeType)GetValue(ShapeTypeProperty);
+            set => SetValue(ShapeTypeProperty, value);
+        }
+
+        public Color Color
+        {
+            get => (Color)GetValue(ColorProperty);
+            set => SetValue(ColorProperty, value);
+        }
+
+        public Color BorderColor
+        {
+            get => (Color)GetValue(BorderColorProperty);
+            set => SetValue(BorderColorProperty, value);
+        }
+
+        public float BorderWidth
+        {
+            get => (float)GetValue(BorderWidthProperty);
+            set => SetValue(BorderWidthProperty, value);
+        }
+
+        public float CornerRadius
+        {
+            get => (float)GetValue(CornerRadiusProperty);
+            set => SetValue(CornerRadiusProperty, value);
+        }
+    }
+}

@@ -1,0 +1,385 @@
+// Stand-in for the device's screen and touch under a Forms application (what the Android
+// platform renderers and the touch screen do). Whenever the main looper goes idle and the page
+// on top looks different, it prints that page: its title, then each visible text, entry, switch
+// and tappable element, the interactive ones numbered. It takes the commands a user's fingers
+// and the camera would give:
+//   tap N          tap element N (its tap gestures, Command, Tapped event or IAnimatableTouch)
+//   type N TEXT    type TEXT into entry N and press the keyboard's done key
+//   back           the back key
+//   scan TEXT      the camera sees a code that decodes to TEXT
+// It also sends Appearing/Disappearing as pages come and go, lays pages out on the screen's
+// size, and shows alerts (DisplayAlert) as dialogs over the page.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Android.App;
+using Android.OS;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android {
+	public sealed class Screen : MessageQueue.IIdleHandler {
+		public const double Width = 960, Height = 540;
+
+		readonly List<AlertArguments> alerts = new List<AlertArguments> ();
+		readonly ConditionalWeakTable<Page, object> laidOut = new ConditionalWeakTable<Page, object> ();
+		List<Item> items = new List<Item> ();
+		Page appeared;
+		string printed;
+
+		Screen (Activity activity, Application application)
+		{
+			Activity = activity;
+			Application = application;
+		}
+
+		public static Screen Current { get; private set; }
+		public static TextWriter Output { get; set; } = Console.Out;
+
+		public Activity Activity { get; }
+		public Application Application { get; }
+		/// <summary>What the screen shows now, as last printed.</summary>
+		public string Text { get; private set; } = string.Empty;
+		public IReadOnlyList<Item> Items => items;
+		public Uri OpenedUri { get; private set; }
+
+		public sealed class Item {
+			internal Item (int number, string kind, string text, Element element, Action tap)
+			{
+				Number = number;
+				Kind = kind;
+				Text = text;
+				Element = element;
+				Tap = tap;
+			}
+
+			public int Number { get; }
+			public string Kind { get; }
+			public string Text { get; }
+			public Element Element { get; }
+			internal Action Tap { get; }
+		}
+
+		internal static void Show (Activity activity, Application application)
+		{
+			if (Current != null) {
+				Looper.MainLooper.Queue.RemoveIdleHandler (Current);
+				MessagingCenter.Unsubscribe<Page, AlertArguments> (Current, Page.AlertSignalName);
+			}
+			var screen = Current = new Screen (activity, application);
+			MessagingCenter.Subscribe<Page, AlertArguments> (screen, Page.AlertSignalName, (page, args) => screen.alerts.Add (args));
+			Looper.MainLooper.Queue.AddIdleHandler (screen);
+		}
+
+		bool MessageQueue.IIdleHandler.QueueIdle ()
+		{
+			try {
+				Refresh ();
+			} catch (Exception e) {
+				Output.WriteLine ("(screen: " + e.Message + ")");
+			}
+			return true;
+		}
+
+		/// <summary>The page a finger would touch: the top popup, else the top modal page, else
+		/// the main page, each down to the page its navigation shows.</summary>
+		public Page TopPage => PopupNavigation.Instance.PopupStack.LastOrDefault () ?? PageLayerTop ();
+
+		Page PageLayerTop ()
+		{
+			Page page = Application.NavigationProxy.ModalStack.LastOrDefault () ?? Application.MainPage;
+			while (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page)
+				page = container.CurrentPage;
+			return page;
+		}
+
+		void Refresh ()
+		{
+			var top = PageLayerTop ();
+			if (top != appeared) {
+				var old = appeared;
+				appeared = top;
+				old?.SendDisappearing ();
+				top?.SendAppearing ();
+			}
+			var page = TopPage;
+			if (page != null && !laidOut.TryGetValue (page, out _)) {
+				laidOut.Add (page, null);
+				Enable (page);
+				page.Layout (new Rectangle (0, 0, Width, Height));
+			}
+			Render (page);
+		}
+
+		static void Enable (Element element)
+		{
+			if (element is VisualElement visual)
+				visual.IsPlatformEnabled = true;
+			foreach (var child in Children (element))
+				Enable (child);
+		}
+
+		void Render (Page page)
+		{
+			var text = new StringBuilder ();
+			var list = new List<Item> ();
+			if (Activity.IsFinishing) {
+				text.AppendLine ("(the app is closed)");
+			} else if (alerts.Count > 0) {
+				var alert = alerts [0];
+				text.AppendLine ("── " + (alert.Title ?? string.Empty) + " ──");
+				text.AppendLine ("  " + alert.Message);
+				if (alert.Accept != null)
+					Add (text, list, "tap", alert.Accept, null, () => Close (alert, true));
+				Add (text, list, "tap", alert.Cancel, null, () => Close (alert, false));
+			} else if (page != null) {
+				var under = page is PopupPage ? " (over " + Name (PageLayerTop ()) + ")" : string.Empty;
+				text.AppendLine ("── " + Name (page) + under + " ──");
+				Walk (page, text, list, false);
+			}
+			items = list;
+			Text = text.ToString ();
+			if (Text != printed) {
+				printed = Text;
+				Output.Write (Text);
+				Output.Flush ();
+			}
+		}
+
+		static string Name (Page page) =>
+			page == null ? string.Empty : string.IsNullOrEmpty (page.Title) ? page.GetType ().Name : page.Title + " · " + page.GetType ().Name;
+
+		void Close (AlertArguments alert, bool result)
+		{
+			alerts.Remove (alert);
+			alert.SetResult (result);
+		}
+
+		static void Add (StringBuilder text, List<Item> list, string kind, string label, Element element, Action tap)
+		{
+			var item = new Item (list.Count + 1, kind, label, element, tap);
+			list.Add (item);
+			text.AppendLine ($"  [{item.Number}] {kind} {label}");
+		}
+
+		static void Walk (Element element, StringBuilder text, List<Item> list, bool insideTappable)
+		{
+			if (element is VisualElement visual) {
+				visual.IsPlatformEnabled = true;
+				if (!visual.IsVisible)
+					return;
+			}
+			switch (element) {
+			case Entry entry:
+				var shown = entry.IsPassword ? new string ('*', entry.Text?.Length ?? 0) : entry.Text;
+				Add (text, list, "entry", $"{entry.Placeholder}: {shown}", entry, null);
+				return;
+			case Switch toggle:
+				Add (text, list, "switch", toggle.IsToggled ? "on" : "off", toggle, () => toggle.IsToggled = !toggle.IsToggled);
+				return;
+			}
+			var tap = TapOf (element);
+			if (tap != null) {
+				Add (text, list, "tap", LabelOf (element), element, tap);
+				insideTappable = true;
+			} else if (!insideTappable) {
+				var line = LineOf (element);
+				if (!string.IsNullOrEmpty (line))
+					text.AppendLine ("  " + line);
+			}
+			foreach (var child in Children (element))
+				Walk (child, text, list, insideTappable);
+		}
+
+		static IEnumerable<Element> Children (Element element)
+		{
+			if (element is ListView listView) {
+				foreach (var cell in ((ITemplatedItemsView<Cell>) listView).TemplatedItems)
+					if (cell is ViewCell viewCell && viewCell.View != null)
+						yield return viewCell.View;
+				yield break;
+			}
+			if (element is NavigationPage)
+				yield break;
+			foreach (var child in ((IElementController) element).LogicalChildren)
+				yield return child;
+		}
+
+		static string LineOf (Element element)
+		{
+			switch (element) {
+			case Label label:
+				return label.Text ?? label.FormattedText?.ToString ();
+			case WebView web:
+				return "web " + (web.Source as UrlWebViewSource)?.Url;
+			case ActivityIndicator indicator:
+				return indicator.IsRunning ? "(loading…)" : null;
+			}
+			var type = element.GetType ();
+			if (type.GetProperty ("BarcodeValue")?.GetValue (element) is string code)
+				return "qrcode " + code;
+			if (type.GetMethod ("RaiseScanResult") != null && type.GetProperty ("IsScanning")?.GetValue (element) is true)
+				return "camera (scanning: scan TEXT)";
+			return null;
+		}
+
+		/// <summary>A tappable element's text: its own, else its visible texts, else its image.</summary>
+		static string LabelOf (Element element)
+		{
+			var texts = new List<string> ();
+			Collect (element, texts);
+			if (texts.Count > 0)
+				return string.Join (" ", texts);
+			var image = ImageOf (element) ?? Children (element).Select (ImageOf).FirstOrDefault (i => i != null);
+			return image != null ? "[" + image + "]" : element.GetType ().Name;
+		}
+
+		static void Collect (Element element, List<string> texts)
+		{
+			if (element is VisualElement visual && !visual.IsVisible)
+				return;
+			var text = element is Button button ? button.Text : LineOf (element);
+			if (!string.IsNullOrWhiteSpace (text))
+				texts.Add (text.Trim ());
+			foreach (var child in Children (element))
+				Collect (child, texts);
+		}
+
+		static string ImageOf (Element element)
+		{
+			switch (element.GetType ().GetProperty ("Source")?.GetValue (element)) {
+			case FileImageSource file:
+				return file.File;
+			case UriImageSource uri:
+				return uri.Uri?.ToString ();
+			case string name:
+				return name;
+			}
+			return null;
+		}
+
+		/// <summary>What a finger's tap on an element runs, or null when it is not tappable.</summary>
+		internal static Action TapOf (Element element)
+		{
+			if (element is Button button)
+				return button.SendClicked;
+			if (element is View view) {
+				var taps = view.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
+				if (taps.Count > 0)
+					return () => taps.ForEach (t => t.SendTapped (view));
+			}
+			var type = element.GetType ();
+			var touch = type.GetInterfaces ().FirstOrDefault (i => i.Name == "IAnimatableTouch");
+			if (touch != null)
+				return () => {
+					touch.GetMethod ("TouchesBegan").Invoke (element, null);
+					touch.GetMethod ("TouchesEnded").Invoke (element, new object [] { element });
+				};
+			if (type.GetField ("CommandProperty", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.GetValue (null) is BindableProperty property
+				&& element.GetValue (property) is ICommand command) {
+				var parameter = type.GetProperty ("CommandParameter")?.GetValue (element);
+				return () => {
+					if (command.CanExecute (parameter))
+						command.Execute (parameter);
+				};
+			}
+			for (var t = type; t != null; t = t.BaseType) {
+				var handler = t.GetField ("Tapped", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue (element) as Delegate;
+				if (handler != null)
+					return () => handler.DynamicInvoke (element, EventArgs.Empty);
+			}
+			return null;
+		}
+
+		/// <summary>The back key: an alert takes it first, then the page on top.</summary>
+		internal bool SendBackButtonPressed ()
+		{
+			var root = Application.NavigationProxy.ModalStack.LastOrDefault () ?? Application.MainPage;
+			return root?.SendBackButtonPressed () ?? false;
+		}
+
+		internal void OpenUri (Uri uri)
+		{
+			OpenedUri = uri;
+			Output.WriteLine ("(browser opens " + uri + ")");
+		}
+
+		/// <summary>Runs one command on the main thread; false when it could not be done.</summary>
+		public Task<bool> Execute (string command)
+		{
+			var done = new TaskCompletionSource<bool> (TaskCreationOptions.RunContinuationsAsynchronously);
+			new Handler (Looper.MainLooper).Post (() => {
+				bool ok = false;
+				try {
+					ok = Run (command.Trim ());
+				} finally {
+					done.TrySetResult (ok);
+				}
+			});
+			return done.Task;
+		}
+
+		bool Run (string command)
+		{
+			var parts = command.Split (' ', 3, StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0)
+				return false;
+			switch (parts [0]) {
+			case "tap" when parts.Length == 2 && ItemOf (parts [1]) is Item item && item.Tap != null:
+				item.Tap ();
+				return true;
+			case "type" when parts.Length >= 2 && ItemOf (parts [1]) is Item field && field.Element is Entry entry:
+				entry.Text = parts.Length == 3 ? parts [2] : string.Empty;
+				entry.SendCompleted ();
+				return true;
+			case "back":
+				if (alerts.Count > 0)
+					Close (alerts [0], false);
+				else
+					Activity.OnBackPressed ();
+				return true;
+			case "scan" when parts.Length >= 2:
+				return Scan (command.Substring (command.IndexOf (' ') + 1));
+			}
+			Output.WriteLine ("(commands: tap N | type N TEXT | back | scan TEXT)");
+			return false;
+		}
+
+		Item ItemOf (string number) =>
+			int.TryParse (number, out var n) && n >= 1 && n <= items.Count ? items [n - 1] : null;
+
+		/// <summary>The camera sees a code: a scanner view scanning on the page on top decodes it.</summary>
+		bool Scan (string code)
+		{
+			var scanner = Visible (TopPage).FirstOrDefault (e => e.GetType ().GetMethod ("RaiseScanResult") != null
+				&& e.GetType ().GetProperty ("IsScanning")?.GetValue (e) is true);
+			if (scanner == null) {
+				Output.WriteLine ("(the camera is not scanning)");
+				return false;
+			}
+			var raise = scanner.GetType ().GetMethod ("RaiseScanResult");
+			var resultType = raise.GetParameters () [0].ParameterType;
+			var format = Enum.Parse (resultType.Assembly.GetType ("ZXing.BarcodeFormat"), "QR_CODE");
+			var result = Activator.CreateInstance (resultType, code, Encoding.UTF8.GetBytes (code), null, format);
+			raise.Invoke (scanner, new [] { result });
+			return true;
+		}
+
+		static IEnumerable<Element> Visible (Element element)
+		{
+			if (element == null || element is VisualElement visual && !visual.IsVisible)
+				yield break;
+			yield return element;
+			foreach (var child in Children (element))
+				foreach (var e in Visible (child))
+					yield return e;
+		}
+	}
+}
