@@ -6,7 +6,6 @@ using CarouselView.FormsPlugin.Abstractions;
 using RaldeVik.Shared.Interface;
 using RaldeVik.Shared.Model;
 using RaldeVik.Shared.Service;
-using RaldeVik.Shared.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZXing.Mobile;

@@ -1,7 +1,9 @@
 using System;
 using FreshMvvm;
 using RaldeVik.Shared;
+using RaldeVik.Shared.Interface;
 using RaldeVik.Shared.Service;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
 namespace RaldeVik.Student
@@ -30,12 +32,40 @@ namespace RaldeVik.Student
             return page;
         }
 
+        /// <summary>
+        /// After a login: the main page.
+        /// </summary>
         public void LoadAbacusPage()
         {
+            MainPage = new FreshNavigationContainer(ResolvePage<AbacusScanPageViewModel>(null));
         }
 
         public override void Relogin(string message, bool kickedOut)
         {
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                if (!kickedOut)
+                {
+                    DependencyService.Get<IMessagingManager>().Logout();
+                }
+                if (!(MainPage is NavigationPage navigation && navigation.RootPage is LoginPage))
+                {
+                    await PopupNavigation.Instance.PopAllAsync(false);
+                    MainPage = new FreshNavigationContainer(ResolvePage<LoginViewModel>(null));
+                }
+                await MainPage.DisplayAlert("提示", message, "确定");
+            });
+        }
+
+        /// <summary>
+        /// With auto-login chosen, the saved account logs in by itself.
+        /// </summary>
+        protected override void OnStart()
+        {
+            if (Settings.AutoLogin && MainPage is NavigationPage navigation && navigation.RootPage.BindingContext is LoginViewModel login)
+            {
+                login.LoginCommand.Execute(null);
+            }
         }
 
         protected override void OnSleep()

@@ -20,6 +20,8 @@ namespace RaldeVik.Stubs.ApiServer {
 		public string SessionId;
 		/// <summary>The body could not be read as a form (a broken multipart body).</summary>
 		public bool Malformed;
+		/// <summary>The server's own URL, as the client reached it ("http://host:port/").</summary>
+		public string BaseUrl = "";
 		/// <summary>Set by login: the session cookie to send back.</summary>
 		public string NewSessionId;
 
@@ -92,7 +94,7 @@ namespace RaldeVik.Stubs.ApiServer {
 			string sessionId = NewSessionId();
 			state.SessionStudents[sessionId] = student.Id;
 			request.NewSessionId = sessionId;
-			return ApiAnswer.Ok(student.ToLoginInfo());
+			return ApiAnswer.Ok(student.ToLoginInfo(request.BaseUrl));
 		}
 
 		/// <summary>role, account → the head image Base64-encoded, or "" when none.</summary>
@@ -104,7 +106,7 @@ namespace RaldeVik.Stubs.ApiServer {
 			if (string.IsNullOrEmpty(student.HeadImage)) {
 				return ApiAnswer.Ok("");
 			}
-			return ApiAnswer.Ok(Convert.ToBase64String(Encoding.UTF8.GetBytes(student.HeadImage)));
+			return ApiAnswer.Ok(Convert.ToBase64String(Encoding.UTF8.GetBytes(ApiState.Url(request.BaseUrl, student.HeadImage))));
 		}
 
 		/// <summary>data, platform, type, user_id, device_*, version_* → kept as sent.</summary>
@@ -208,7 +210,7 @@ namespace RaldeVik.Stubs.ApiServer {
 			if (student == null) {
 				return NotLoggedIn();
 			}
-			return ApiAnswer.Ok(student.ToLoginInfo());
+			return ApiAnswer.Ok(student.ToLoginInfo(request.BaseUrl));
 		}
 
 		// ---- common ----

@@ -35,12 +35,12 @@ namespace RaldeVik.Stubs.ApiServer {
 		}
 
 		/// <summary>The LoginInfo object the app deserialises (everything but the password).</summary>
-		internal object ToLoginInfo() {
+		internal object ToLoginInfo(string baseUrl) {
 			return new {
 				Id,
 				Account,
 				Name,
-				HeadImage,
+				HeadImage = ApiState.Url(baseUrl, HeadImage),
 				IMId,
 				IMToken,
 				CourseName,
@@ -107,6 +107,17 @@ namespace RaldeVik.Stubs.ApiServer {
 		internal readonly HashSet<string> VerifiedAccounts = new HashSet<string>();
 		internal readonly List<SmsMessage> Sms = new List<SmsMessage>();
 		internal readonly List<ExceptionReport> Reports = new List<ExceptionReport>();
+		/// <summary>Files the server serves under /files/ (head images), by path.</summary>
+		internal readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+		/// <summary>A blank 1×1 PNG: the picture of seeded files, whose art is not here.</summary>
+		internal static readonly byte[] BlankPng = Convert.FromBase64String(
+			"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
+
+		/// <summary>A stored path ("files/...") as the URL a client fetches it at.</summary>
+		internal static string Url(string baseUrl, string path) {
+			return path.Length == 0 || path.Contains("://") ? path : baseUrl + path;
+		}
 
 		ApiState(ApiData data, string dataFile) {
 			Data = data;
@@ -155,7 +166,13 @@ namespace RaldeVik.Stubs.ApiServer {
 				c.Password ??= "";
 				c.UsedBy ??= "";
 			}
-			return new ApiState(data, file);
+			var state = new ApiState(data, file);
+			foreach (var s in data.Students) {
+				if (s.HeadImage.StartsWith("files/", StringComparison.Ordinal)) {
+					state.Files[s.HeadImage.Substring("files/".Length)] = BlankPng;
+				}
+			}
+			return state;
 		}
 
 		// ---- Reading (copies) ----

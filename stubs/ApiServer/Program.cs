@@ -127,6 +127,11 @@ namespace RaldeVik.Stubs.ApiServer {
 
 			var app = builder.Build();
 			app.Map("/mobileqysw.php", context => HandleAsync(context, state));
+			app.MapGet("/files/{**path}", (string path) => {
+				lock (state.Sync) {
+					return state.Files.TryGetValue(path, out var bytes) ? Results.Bytes(bytes, "image/png") : Results.NotFound();
+				}
+			});
 			try {
 				await app.StartAsync().ConfigureAwait(false);
 			} catch {
@@ -214,6 +219,7 @@ namespace RaldeVik.Stubs.ApiServer {
 			}
 
 			request.SessionId = context.Request.Cookies["PHPSESSID"];
+			request.BaseUrl = $"{context.Request.Scheme}://{context.Request.Host}/";
 			return request;
 		}
 

@@ -5,6 +5,7 @@
 // and the camera would give:
 //   tap N          tap element N (its tap gestures, Command, Tapped event or IAnimatableTouch)
 //   type N TEXT    type TEXT into entry N and press the keyboard's done key
+//   swipe N        swipe list item N aside, showing what lies under it (SfListView)
 //   back           the back key
 //   scan TEXT      the camera sees a code that decodes to TEXT
 // It also sends Appearing/Disappearing as pages come and go, lays pages out on the screen's
@@ -75,6 +76,12 @@ namespace Xamarin.Forms.Platform.Android {
 			}
 			var screen = Current = new Screen (activity, application);
 			MessagingCenter.Subscribe<Page, AlertArguments> (screen, Page.AlertSignalName, (page, args) => screen.alerts.Add (args));
+			// A new main page replaces everything the screen showed, modal pages too.
+			application.PropertyChanged += (s, e) => {
+				if (e.PropertyName == nameof (Application.MainPage))
+					while (application.NavigationProxy.ModalStack.Count > 0)
+						application.NavigationProxy.PopModalAsync (false);
+			};
 			Looper.MainLooper.Queue.AddIdleHandler (screen);
 		}
 
@@ -162,9 +169,13 @@ namespace Xamarin.Forms.Platform.Android {
 			alert.SetResult (result);
 		}
 
+		/// <summary>An icon font's glyph (private use) shows as a box: the font is not here.</summary>
+		static string Shown (string text) =>
+			new string (text.Select (c => c >= '\uE000' && c <= '\uF8FF' ? '□' : c).ToArray ());
+
 		static void Add (StringBuilder text, List<Item> list, string kind, string label, Element element, Action tap)
 		{
-			var item = new Item (list.Count + 1, kind, label, element, tap);
+			var item = new Item (list.Count + 1, kind, Shown (label), element, tap);
 			list.Add (item);
 			text.AppendLine ($"  [{item.Number}] {kind} {label}");
 		}
@@ -192,7 +203,7 @@ namespace Xamarin.Forms.Platform.Android {
 			} else if (!insideTappable) {
 				var line = LineOf (element);
 				if (!string.IsNullOrEmpty (line))
-					text.AppendLine ("  " + line);
+					text.AppendLine ("  " + Shown (line));
 			}
 			foreach (var child in Children (element))
 				Walk (child, text, list, insideTappable);
@@ -339,6 +350,8 @@ namespace Xamarin.Forms.Platform.Android {
 				entry.Text = parts.Length == 3 ? parts [2] : string.Empty;
 				entry.SendCompleted ();
 				return true;
+			case "swipe" when parts.Length == 2 && ItemOf (parts [1]) is Item swiped:
+				return Swipe (swiped.Element);
 			case "back":
 				if (alerts.Count > 0)
 					Close (alerts [0], false);
@@ -348,7 +361,18 @@ namespace Xamarin.Forms.Platform.Android {
 			case "scan" when parts.Length >= 2:
 				return Scan (command.Substring (command.IndexOf (' ') + 1));
 			}
-			Output.WriteLine ("(commands: tap N | type N TEXT | back | scan TEXT)");
+			Output.WriteLine ("(commands: tap N | type N TEXT | swipe N | back | scan TEXT)");
+			return false;
+		}
+
+		/// <summary>A finger swipes the list item an element belongs to.</summary>
+		static bool Swipe (Element element)
+		{
+			for (var e = element; e != null; e = e.Parent) {
+				var swipe = e.Parent?.GetType ().GetMethod ("Swipe", new [] { typeof (object) });
+				if (swipe != null)
+					return (bool) swipe.Invoke (e.Parent, new [] { element.BindingContext });
+			}
 			return false;
 		}
 

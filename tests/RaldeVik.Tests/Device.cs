@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using AndroidHost;
+using RaldeVik.Stubs.ApiServer;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 
@@ -20,11 +21,18 @@ namespace RaldeVik.Tests
         readonly string settings = Path.Combine(Path.GetTempPath(), "raldevik-test-" + Guid.NewGuid().ToString("N") + ".json");
         AndroidDevice device;
 
+        /// <summary>
+        /// A fresh install, with the app's server (seeded from its data file) on this machine.
+        /// </summary>
         public Device()
         {
             Environment.SetEnvironmentVariable("RALDEVIK_SETTINGS", settings);
+            Server = ApiServerHost.StartAsync(0).GetAwaiter().GetResult();
+            Environment.SetEnvironmentVariable("RALDEVIK_API_URL", Server.BaseUrl);
             Screen.Output = TextWriter.Null;
         }
+
+        public ApiServerHost Server { get; }
 
         public Device Start()
         {
@@ -44,22 +52,27 @@ namespace RaldeVik.Tests
         /// <summary>Waits until the screen shows the text.</summary>
         public Device Sees(string text)
         {
+            return Wait(() => Screen?.Text.Contains(text) == true, $"The screen does not show \"{text}\"");
+        }
+
+        public Device Wait(Func<bool> condition, string failure = "Waited in vain")
+        {
             var end = DateTime.UtcNow + Timeout;
             while (DateTime.UtcNow < end)
             {
-                if (Screen?.Text.Contains(text) == true)
+                if (condition())
                 {
                     return this;
                 }
                 Thread.Sleep(50);
             }
-            throw new Xunit.Sdk.XunitException($"The screen does not show \"{text}\":\n{Screen?.Text}");
+            throw new Xunit.Sdk.XunitException(failure + ":\n" + Screen?.Text);
         }
 
         public Screen.Item Item(string text)
         {
             Sees(text);
-            return Screen.Items.FirstOrDefault(i => i.Text.Contains(text))
+            return Screen.Items.FirstOrDefault(i => (i.Kind + " " + i.Text).Contains(text))
                 ?? throw new Xunit.Sdk.XunitException($"Nothing to touch shows \"{text}\":\n{Screen.Text}");
         }
 
@@ -74,9 +87,19 @@ namespace RaldeVik.Tests
 
         public Device Type(string field, string text) => Run($"type {Item(field).Number} {text}");
 
+        /// <summary>
+        /// The first start's agreement accepted, then a login.
+        /// </summary>
+        public Device LogIn(string account, string password)
+        {
+            Sees("PopupWebPage").Tap("同 意").Sees("[1] entry 账号");
+            return Type("账号", account).Type("密码", password).Tap("登录");
+        }
+
         public void Dispose()
         {
             device?.Stop();
+            Server.Dispose();
             File.Delete(settings);
         }
     }

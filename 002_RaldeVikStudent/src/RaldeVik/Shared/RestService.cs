@@ -22,7 +22,7 @@ namespace RaldeVik.Shared {
 
 	public class RestService {
 		private const double AppVersion = 15d;
-		private const string BaseUrl = "https://api.example/";
+		private static string BaseUrl => Environment.GetEnvironmentVariable("RALDEVIK_API_URL") ?? "https://api.example/";
 
 		private static HttpClient httpClient;
 		private static HttpClientHandler httpHandler;
@@ -63,9 +63,9 @@ namespace RaldeVik.Shared {
 				StringBuilder request = new StringBuilder($"&appv={AppVersion}");
 				if (parameters != null) {
 					foreach (var item in parameters) {
-						// Keys and values are appended without URL encoding, so a value containing
-						// "&" or "=" splits into extra fields.
-						request.AppendFormat("&{0}={1}", item.Key, item.Value);
+						// Keys and values are URL-encoded, so a value containing "&", "=" or "+"
+						// arrives whole.
+						request.AppendFormat("&{0}={1}", Uri.EscapeDataString(item.Key), Uri.EscapeDataString(item.Value ?? string.Empty));
 					}
 				}
 				var httpRequest = new HttpRequestMessage();

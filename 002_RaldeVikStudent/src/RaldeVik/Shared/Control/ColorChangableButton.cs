@@ -10,8 +10,8 @@ namespace RaldeVik.Shared.Control {
 	/// A coloured shape holding a label; it shrinks while pressed and taps on release.
 	/// </summary>
 	public class ColorChangableButton : ShapeView, IAnimatableTouch {
-		public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(ColorChangableButton));
-		public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(ColorChangableButton));
+		public static readonly BindableProperty CommandProperty = TouchAnimation.CommandProperty;
+		public static readonly BindableProperty CommandParameterProperty = TouchAnimation.CommandParameterProperty;
 
 		public event EventHandler Tapped;
 
@@ -37,20 +37,8 @@ namespace RaldeVik.Shared.Control {
 		public double ScaleFactor { get; set; } = 0.9;
 		public bool AutoCornerRadius { get; set; }
 
-		public void TouchesBegan() {
-			Scale = ScaleFactor;
-		}
-
-		public void TouchesEnded(Element element) {
-			Scale = 1;
-			Tapped?.Invoke(this, EventArgs.Empty);
-			if (Command != null && Command.CanExecute(CommandParameter)) {
-				Command.Execute(CommandParameter);
-			}
-		}
-
-		public void TouchesCancelled() {
-			Scale = 1;
-		}
+		public void TouchesBegan() => TouchAnimation.Began(this, ScaleFactor);
+		public void TouchesEnded(Element element) => TouchAnimation.Ended(this, Tapped);
+		public void TouchesCancelled() => Scale = 1;
 	}
 }
