@@ -44,6 +44,13 @@ namespace RaldeVik.Student
 
         public ICommand ScanCommand => new Command(() => IsScanning = true);
 
+        public ICommand UserInfoCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            IsScanning = false;
+            await CoreMethods.PushPageModel<AbacusUserInformationsPageViewModel>(null);
+            tcs.SetResult(true);
+        });
+
         public ICommand ShowMessageCommand => new Command(() => IsMessageListVisible = !IsMessageListVisible);
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace RaldeVik.Student
         public App()
         {
             FreshPageModelResolver.PageModelMapper = new PageModelMapper();
-            MainPage = new FreshNavigationContainer(ResolvePage<LoginViewModel>(null));
+            LoadLoginPage();
         }
 
         /// <summary>
@@ -30,6 +30,11 @@ namespace RaldeVik.Student
             var pageModel = page.GetModel();
             pageModel.CoreMethods = new PopupablePageModelCoreMethods(page, pageModel);
             return page;
+        }
+
+        public void LoadLoginPage()
+        {
+            MainPage = new FreshNavigationContainer(ResolvePage<LoginViewModel>(null));
         }
 
         /// <summary>
@@ -51,7 +56,7 @@ namespace RaldeVik.Student
                 if (!(MainPage is NavigationPage navigation && navigation.RootPage is LoginPage))
                 {
                     await PopupNavigation.Instance.PopAllAsync(false);
-                    MainPage = new FreshNavigationContainer(ResolvePage<LoginViewModel>(null));
+                    LoadLoginPage();
                 }
                 await MainPage.DisplayAlert("提示", message, "确定");
             });

@@ -16,6 +16,8 @@ namespace RaldeVik.Stubs.ApiServer {
 		public string Controller = "";
 		public string Action = "";
 		public Dictionary<string, string> Form = new Dictionary<string, string>();
+		/// <summary>The files of a multipart form, by field name.</summary>
+		public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
 		/// <summary>The PHPSESSID cookie the call came with, or null.</summary>
 		public string SessionId;
 		/// <summary>The body could not be read as a form (a broken multipart body).</summary>
@@ -73,6 +75,8 @@ namespace RaldeVik.Stubs.ApiServer {
 					case "account/add_student": return AddStudent(state, request);
 					case "account/reset_password": return ResetPassword(state, request);
 					case "account/get_info": return GetInfo(state, request);
+					case "account/set_name": return SetName(state, request);
+					case "account/upload_head": return UploadHead(state, request);
 					case "common/modify_password": return ModifyPassword(state, request);
 					case "student/recharge": return Recharge(state, request);
 					default: return ApiAnswer.Fail(RequestResultCode.ErrorParam, "未知的接口");
@@ -211,6 +215,35 @@ namespace RaldeVik.Stubs.ApiServer {
 				return NotLoggedIn();
 			}
 			return ApiAnswer.Ok(student.ToLoginInfo(request.BaseUrl));
+		}
+
+		/// <summary>(session) name → the student's new name.</summary>
+		static ApiAnswer SetName(ApiState state, ApiRequest request) {
+			var student = SessionStudent(state, request);
+			if (student == null) {
+				return NotLoggedIn();
+			}
+			string name = request.Get("name").Trim();
+			if (!Regex.IsMatch(name, @"^[\u4e00-\u9fa5A-Za-z0-9]{2,15}$")) {
+				return ApiAnswer.Fail(RequestResultCode.ErrorParam, "昵称不正确");
+			}
+			student.Name = name;
+			return ApiAnswer.Ok("修改成功");
+		}
+
+		/// <summary>(session) the file "head" → kept as the student's head image; its URL.</summary>
+		static ApiAnswer UploadHead(ApiState state, ApiRequest request) {
+			var student = SessionStudent(state, request);
+			if (student == null) {
+				return NotLoggedIn();
+			}
+			if (!request.Files.TryGetValue("head", out var bytes) || bytes.Length == 0) {
+				return ApiAnswer.Fail(RequestResultCode.ErrorParam, "请选择图片");
+			}
+			string path = $"head/{student.Id}-{state.Files.Count}.png";
+			state.Files[path] = bytes;
+			student.HeadImage = "files/" + path;
+			return ApiAnswer.Ok(ApiState.Url(request.BaseUrl, student.HeadImage));
 		}
 
 		// ---- common ----

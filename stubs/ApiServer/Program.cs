@@ -203,11 +203,16 @@ namespace RaldeVik.Stubs.ApiServer {
 
 			if (context.Request.HasFormContentType
 				&& context.Request.ContentType.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase)) {
-				// RestService.PostForm: multipart fields (files are not kept).
+				// RestService.PostForm: multipart fields and files.
 				try {
 					var form = await context.Request.ReadFormAsync().ConfigureAwait(false);
 					foreach (var field in form) {
 						request.Form[field.Key] = field.Value.ToString();
+					}
+					foreach (var file in form.Files) {
+						using var bytes = new MemoryStream();
+						await file.CopyToAsync(bytes).ConfigureAwait(false);
+						request.Files[file.Name] = bytes.ToArray();
 					}
 				} catch (Exception e) when (e is InvalidDataException || e is IOException) {
 					request.Malformed = true;

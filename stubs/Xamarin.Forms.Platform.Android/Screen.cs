@@ -29,7 +29,8 @@ namespace Xamarin.Forms.Platform.Android {
 	public sealed class Screen : MessageQueue.IIdleHandler {
 		public const double Width = 960, Height = 540;
 
-		readonly List<AlertArguments> alerts = new List<AlertArguments> ();
+		/// <summary>Dialogs over the page, oldest first: alerts, prompts and action sheets.</summary>
+		readonly List<object> dialogs = new List<object> ();
 		readonly ConditionalWeakTable<Page, object> laidOut = new ConditionalWeakTable<Page, object> ();
 		List<Item> items = new List<Item> ();
 		Page appeared;
@@ -73,9 +74,13 @@ namespace Xamarin.Forms.Platform.Android {
 			if (Current != null) {
 				Looper.MainLooper.Queue.RemoveIdleHandler (Current);
 				MessagingCenter.Unsubscribe<Page, AlertArguments> (Current, Page.AlertSignalName);
+				MessagingCenter.Unsubscribe<Page, PromptArguments> (Current, Page.PromptSignalName);
+				MessagingCenter.Unsubscribe<Page, ActionSheetArguments> (Current, Page.ActionSheetSignalName);
 			}
 			var screen = Current = new Screen (activity, application);
-			MessagingCenter.Subscribe<Page, AlertArguments> (screen, Page.AlertSignalName, (page, args) => screen.alerts.Add (args));
+			MessagingCenter.Subscribe<Page, AlertArguments> (screen, Page.AlertSignalName, (page, args) => screen.dialogs.Add (args));
+			MessagingCenter.Subscribe<Page, PromptArguments> (screen, Page.PromptSignalName, (page, args) => screen.dialogs.Add ((args, new Entry { Text = args.InitialValue, Placeholder = args.Placeholder })));
+			MessagingCenter.Subscribe<Page, ActionSheetArguments> (screen, Page.ActionSheetSignalName, (page, args) => screen.dialogs.Add (args));
 			// A new main page replaces everything the screen showed, modal pages too.
 			application.PropertyChanged += (s, e) => {
 				if (e.PropertyName == nameof (Application.MainPage))
@@ -139,13 +144,8 @@ namespace Xamarin.Forms.Platform.Android {
 			var list = new List<Item> ();
 			if (Activity.IsFinishing) {
 				text.AppendLine ("(the app is closed)");
-			} else if (alerts.Count > 0) {
-				var alert = alerts [0];
-				text.AppendLine ("── " + (alert.Title ?? string.Empty) + " ──");
-				text.AppendLine ("  " + alert.Message);
-				if (alert.Accept != null)
-					Add (text, list, "tap", alert.Accept, null, () => Close (alert, true));
-				Add (text, list, "tap", alert.Cancel, null, () => Close (alert, false));
+			} else if (dialogs.Count > 0) {
+				RenderDialog (dialogs [0], text, list);
 			} else if (page != null) {
 				var under = page is PopupPage ? " (over " + Name (PageLayerTop ()) + ")" : string.Empty;
 				text.AppendLine ("── " + Name (page) + under + " ──");
@@ -163,10 +163,51 @@ namespace Xamarin.Forms.Platform.Android {
 		static string Name (Page page) =>
 			page == null ? string.Empty : string.IsNullOrEmpty (page.Title) ? page.GetType ().Name : page.Title + " · " + page.GetType ().Name;
 
-		void Close (AlertArguments alert, bool result)
+		void RenderDialog (object dialog, StringBuilder text, List<Item> list)
 		{
-			alerts.Remove (alert);
-			alert.SetResult (result);
+			switch (dialog) {
+			case AlertArguments alert:
+				text.AppendLine ("── " + alert.Title + " ──");
+				text.AppendLine ("  " + alert.Message);
+				if (alert.Accept != null)
+					Add (text, list, "tap", alert.Accept, null, () => Close (dialog, () => alert.SetResult (true)));
+				Add (text, list, "tap", alert.Cancel, null, () => Close (dialog, () => alert.SetResult (false)));
+				break;
+			case ValueTuple<PromptArguments, Entry> (var prompt, var entry):
+				text.AppendLine ("── " + prompt.Title + " ──");
+				text.AppendLine ("  " + prompt.Message);
+				Add (text, list, "entry", $"{prompt.Placeholder}: {entry.Text}", entry, null);
+				Add (text, list, "tap", prompt.Accept, null, () => Close (dialog, () => prompt.SetResult (entry.Text)));
+				Add (text, list, "tap", prompt.Cancel, null, () => Close (dialog, () => prompt.SetResult (null)));
+				break;
+			case ActionSheetArguments sheet:
+				text.AppendLine ("── " + sheet.Title + " ──");
+				foreach (var button in sheet.Buttons.Append (sheet.Destruction).Append (sheet.Cancel).Where (b => b != null))
+					Add (text, list, "tap", button, null, () => Close (dialog, () => sheet.SetResult (button)));
+				break;
+			}
+		}
+
+		void Close (object dialog, Action answer)
+		{
+			dialogs.Remove (dialog);
+			answer ();
+		}
+
+		/// <summary>The back key on a dialog: its cancel.</summary>
+		void Cancel (object dialog)
+		{
+			switch (dialog) {
+			case AlertArguments alert:
+				Close (dialog, () => alert.SetResult (false));
+				break;
+			case ValueTuple<PromptArguments, Entry> (var prompt, _):
+				Close (dialog, () => prompt.SetResult (null));
+				break;
+			case ActionSheetArguments sheet:
+				Close (dialog, () => sheet.SetResult (sheet.Cancel));
+				break;
+			}
 		}
 
 		/// <summary>An icon font's glyph (private use) shows as a box: the font is not here.</summary>
@@ -353,8 +394,8 @@ namespace Xamarin.Forms.Platform.Android {
 			case "swipe" when parts.Length == 2 && ItemOf (parts [1]) is Item swiped:
 				return Swipe (swiped.Element);
 			case "back":
-				if (alerts.Count > 0)
-					Close (alerts [0], false);
+				if (dialogs.Count > 0)
+					Cancel (dialogs [0]);
 				else
 					Activity.OnBackPressed ();
 				return true;

@@ -4,3 +4,4 @@ using Xamarin.Forms;
 // The Android implementations of the shared interfaces, for DependencyService.
 [assembly: Dependency(typeof(DroidMessagingManager))]
 [assembly: Dependency(typeof(NativeFunctionsDroid))]
+[assembly: Dependency(typeof(FileHelper))]
