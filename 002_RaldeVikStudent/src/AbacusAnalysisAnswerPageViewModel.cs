@@ -2,7 +2,6 @@ using System;
 using FreshMvvm;
 using RaldeVik.Shared.Model;
 using Xamarin.Forms;
-using Syncfusion.SfListView.XForms;
 using System.Windows.Input;
 namespace RaldeVik.Student
 {

@@ -1,6 +1,5 @@
 using FreshMvvm;
 using Rg.Plugins.Popup.Services;
-using RaldeVik.Student.ViewModel;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

@@ -1,6 +1,4 @@
 using System;
-using RaldeVik.Shared.Common;
-using RaldeVik.Shared.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

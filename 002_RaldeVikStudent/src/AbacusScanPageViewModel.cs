@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Windows.Input;
 using FreshMvvm;
+using Newtonsoft.Json.Linq;
+using RaldeVik.Shared;
 using RaldeVik.Shared.Model;
 using Xamarin.Forms;
 
@@ -51,6 +54,40 @@ namespace RaldeVik.Student
             tcs.SetResult(true);
         });
 
+        /// <summary>
+        /// The camera read a code: the server says what it names, a sheet (its exercises to
+        /// answer) or one question (its reference answer).
+        /// </summary>
+        public ICommand ScanResultCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            tcs.SetResult(true);
+            IsScanning = false;
+            var result = await RestService.SendRequest(new Dictionary<string, string> { { "code", ((ZXing.Result)obj).Text } }, "qrcode", "scan");
+            if (result.Code != RequestResultCode.Success)
+            {
+                await CoreMethods.DisplayAlert("错误", result.Data.ToString(), "确定");
+                return;
+            }
+            var data = JObject.Parse(result.Data.ToString());
+            if ((int)data["Type"] == 1)
+            {
+                await CoreMethods.PushPageModel<AbacusAnswerPageViewModel>(data["Sheet"].ToObject<AnswerPageInitData>());
+            }
+            else
+            {
+                await CoreMethods.PushPageModel<AbacusReferenceAnswerPageViewModel>(data["Question"].ToObject<ReferenceQuestion>());
+            }
+        });
+
+        public ICommand HelpCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            IsScanning = false;
+            await CoreMethods.PushPageModel<WebPageViewModel>(URL_HELP, true);
+            tcs.SetResult(true);
+        });
+
+        const string URL_HELP = "https://api.example/help.html";
+
         public ICommand ShowMessageCommand => new Command(() => IsMessageListVisible = !IsMessageListVisible);
 
         /// <summary>
@@ -71,6 +108,10 @@ namespace RaldeVik.Student
             if (returnedData is PopupWebPageData data && data.Result == true)
             {
                 Settings.ShownUserAgreement = true;
+            }
+            if (returnedData is bool submitted && submitted)
+            {
+                CoreMethods.DisplayAlert("提示", "答案已提交", "确定");
             }
         }
     }

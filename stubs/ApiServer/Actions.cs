@@ -79,6 +79,8 @@ namespace RaldeVik.Stubs.ApiServer {
 					case "account/upload_head": return UploadHead(state, request);
 					case "common/modify_password": return ModifyPassword(state, request);
 					case "student/recharge": return Recharge(state, request);
+					case "qrcode/scan": return WithStudent(state, request, Exercises.Scan);
+					case "qrcode/submit_answer2": return WithStudent(state, request, Exercises.Submit);
 					default: return ApiAnswer.Fail(RequestResultCode.ErrorParam, "未知的接口");
 				}
 			}
@@ -313,6 +315,12 @@ namespace RaldeVik.Stubs.ApiServer {
 				return null;
 			}
 			return state.FindById(studentId);
+		}
+
+		/// <summary>An action of the session's student.</summary>
+		static ApiAnswer WithStudent(ApiState state, ApiRequest request, Func<ApiState, ApiRequest, StudentAccount, ApiAnswer> action) {
+			var student = SessionStudent(state, request);
+			return student == null ? NotLoggedIn() : action(state, request, student);
 		}
 
 		static ApiAnswer NotLoggedIn() {

@@ -82,8 +82,8 @@ namespace RaldeVik.Stubs.ApiServer {
 	public sealed class ApiData {
 		public List<StudentAccount> Students { get; set; } = new List<StudentAccount>();
 		public List<CourseCard> Cards { get; set; } = new List<CourseCard>();
-		/// <summary>Answer sheets by code; kept as raw JSON until their format is fixed.</summary>
-		public List<JsonElement> Sheets { get; set; } = new List<JsonElement>();
+		public List<SheetData> Sheets { get; set; } = new List<SheetData>();
+		public List<QuestionData> Questions { get; set; } = new List<QuestionData>();
 		public List<JsonElement> Goods { get; set; } = new List<JsonElement>();
 		public List<JsonElement> Messages { get; set; } = new List<JsonElement>();
 	}
@@ -107,6 +107,8 @@ namespace RaldeVik.Stubs.ApiServer {
 		internal readonly HashSet<string> VerifiedAccounts = new HashSet<string>();
 		internal readonly List<SmsMessage> Sms = new List<SmsMessage>();
 		internal readonly List<ExceptionReport> Reports = new List<ExceptionReport>();
+		/// <summary>Graded answers, oldest first.</summary>
+		internal List<Submission> submissions = new List<Submission>();
 		/// <summary>Files the server serves under /files/ (head images), by path.</summary>
 		internal readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
 
@@ -147,7 +149,8 @@ namespace RaldeVik.Stubs.ApiServer {
 			data ??= new ApiData();
 			data.Students = (data.Students ?? new List<StudentAccount>()).Where(s => s != null).ToList();
 			data.Cards = (data.Cards ?? new List<CourseCard>()).Where(c => c != null).ToList();
-			data.Sheets ??= new List<JsonElement>();
+			data.Sheets ??= new List<SheetData>();
+			data.Questions ??= new List<QuestionData>();
 			data.Goods ??= new List<JsonElement>();
 			data.Messages ??= new List<JsonElement>();
 			foreach (var s in data.Students) {
@@ -167,6 +170,13 @@ namespace RaldeVik.Stubs.ApiServer {
 				c.UsedBy ??= "";
 			}
 			var state = new ApiState(data, file);
+			foreach (var q in data.Questions) {
+				foreach (var picture in new[] { q.Analysis, q.Picture }) {
+					if (picture.StartsWith("files/", StringComparison.Ordinal)) {
+						state.Files[picture.Substring("files/".Length)] = BlankPng;
+					}
+				}
+			}
 			foreach (var s in data.Students) {
 				if (s.HeadImage.StartsWith("files/", StringComparison.Ordinal)) {
 					state.Files[s.HeadImage.Substring("files/".Length)] = BlankPng;
@@ -195,8 +205,8 @@ namespace RaldeVik.Stubs.ApiServer {
 			lock (Sync) return Data.Cards.FirstOrDefault(c => c.Id == cardId)?.Clone();
 		}
 
-		public IReadOnlyList<JsonElement> Sheets {
-			get { lock (Sync) return Data.Sheets.ToList(); }
+		public IReadOnlyList<Submission> Submissions {
+			get { lock (Sync) return submissions.ToList(); }
 		}
 
 		public IReadOnlyList<JsonElement> Goods {

@@ -149,7 +149,7 @@ namespace Xamarin.Forms.Platform.Android {
 			} else if (page != null) {
 				var under = page is PopupPage ? " (over " + Name (PageLayerTop ()) + ")" : string.Empty;
 				text.AppendLine ("── " + Name (page) + under + " ──");
-				Walk (page, text, list, false);
+				Walk (page, text, list, false, false);
 			}
 			items = list;
 			Text = text.ToString ();
@@ -218,10 +218,12 @@ namespace Xamarin.Forms.Platform.Android {
 		{
 			var item = new Item (list.Count + 1, kind, Shown (label), element, tap);
 			list.Add (item);
-			text.AppendLine ($"  [{item.Number}] {kind} {label}");
+			text.AppendLine ($"  [{item.Number}] {kind} {item.Text}");
 		}
 
-		static void Walk (Element element, StringBuilder text, List<Item> list, bool insideTappable)
+		/// <summary>Prints an element and what it holds; inside a list, images are shown too (a
+		/// list item's picture says something, a page's background does not).</summary>
+		static void Walk (Element element, StringBuilder text, List<Item> list, bool insideTappable, bool inList)
 		{
 			if (element is VisualElement visual) {
 				visual.IsPlatformEnabled = true;
@@ -242,12 +244,13 @@ namespace Xamarin.Forms.Platform.Android {
 				Add (text, list, "tap", LabelOf (element), element, tap);
 				insideTappable = true;
 			} else if (!insideTappable) {
-				var line = LineOf (element);
+				var line = LineOf (element) ?? (inList && ImageOf (element) is string image ? "[" + image + "]" : null);
 				if (!string.IsNullOrEmpty (line))
 					text.AppendLine ("  " + Shown (line));
 			}
+			inList |= element is ListView || element.GetType ().GetMethod ("Swipe", new [] { typeof (object) }) != null;
 			foreach (var child in Children (element))
-				Walk (child, text, list, insideTappable);
+				Walk (child, text, list, insideTappable, inList);
 		}
 
 		static IEnumerable<Element> Children (Element element)

@@ -85,6 +85,17 @@ namespace RaldeVik.Tests
 
         public Device Tap(string text) => Run("tap " + Item(text).Number);
 
+        /// <summary>
+        /// Taps the element whose text is exactly this (a key of a keyboard).
+        /// </summary>
+        public Device Key(string text) => TapWhere(i => i.Text == text, text);
+
+        public Device TapWhere(Func<Screen.Item, bool> which, string what)
+        {
+            Wait(() => Screen.Items.Any(which), "Nothing to touch is " + what);
+            return Run("tap " + Screen.Items.First(which).Number);
+        }
+
         public Device Type(string field, string text) => Run($"type {Item(field).Number} {text}");
 
         /// <summary>

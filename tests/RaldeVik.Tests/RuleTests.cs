@@ -29,5 +29,19 @@ namespace RaldeVik.Tests
         [InlineData("abc123abc123abc123abc", false)]
         [InlineData("abc12!", false)]
         public void Passwords(string password, bool valid) => Assert.Equal(valid, CommonConstant.CheckPasswordFormat(password));
+
+        /// <summary>
+        /// Answers go to the server as text: what the formula editor and the keyboard write.
+        /// </summary>
+        [Theory]
+        [InlineData("7", "7")]
+        [InlineData("\\frac{5}{2}", "5/2")]
+        [InlineData("\\frac{1+2}{3}", "(1+2)/3")]
+        [InlineData("\\frac{\\sqrt{2}}{2}", "√2/2")]
+        [InlineData("0.\\dot{3}", "0.3\u0307")]
+        [InlineData("2^{10}", "2^10")]
+        [InlineData("3\\times \\pi", "3×π")]
+        [InlineData("\\left(1+2\\right)", "(1+2)")]
+        public void LatexToText(string latex, string text) => Assert.Equal(text, CommonConstant.LaTextToText(latex));
     }
 }

@@ -29,6 +29,40 @@ namespace RaldeVik.Shared {
 			return password != null && Regex.IsMatch(password, @"^[A-Za-z0-9]{6,20}$");
 		}
 
+		static readonly (string Latex, string Text)[] Symbols = {
+			("times", "×"), ("div", "÷"), ("cdot", "·"), ("pi", "π"), ("geq", "≥"), ("leq", "≤"),
+			("neq", "≠"), ("angle", "∠"), ("square", ""), ("left", ""), ("right", ""),
+		};
+
+		/// <summary>
+		/// An answer as plain text: \frac{a}{b} → a/b, \sqrt{x} → √x, \dot{3} → 3̇ (a repeating
+		/// digit), x^{2} → x^2, symbols as their characters; a group of more than one term is
+		/// bracketed.
+		/// </summary>
+		public static string LaTextToText(string latex) {
+			if (string.IsNullOrEmpty(latex)) {
+				return latex;
+			}
+			var text = latex.Replace("\\%", "%");
+			foreach (var symbol in Symbols) {
+				text = Regex.Replace(text, @"\\" + symbol.Latex + @"(?![a-zA-Z])\s?", symbol.Text);
+			}
+			string before;
+			do {
+				before = text;
+				text = Regex.Replace(text, @"\\d?frac\{([^{}]*)\}\{([^{}]*)\}", m => Term(m.Groups[1].Value) + "/" + Term(m.Groups[2].Value));
+				text = Regex.Replace(text, @"\\sqrt\{([^{}]*)\}", m => "√" + Term(m.Groups[1].Value));
+				text = Regex.Replace(text, @"\\dot\{([^{}]*)\}", m => m.Groups[1].Value + "\u0307");
+				text = Regex.Replace(text, @"([\^_])\{([^{}]*)\}", m => m.Groups[1].Value + Term(m.Groups[2].Value));
+				text = Regex.Replace(text, @"(?<![a-zA-Z}^_])\{([^{}]*)\}", "$1");
+			} while (text != before);
+			return text;
+		}
+
+		static string Term(string text) {
+			return Regex.IsMatch(text, @"[+\-×÷/·]") ? "(" + text + ")" : text;
+		}
+
 		public static string DecodeBase64(string text) {
 			return Encoding.UTF8.GetString(Convert.FromBase64String(text));
 		}
