@@ -4,6 +4,7 @@ using FreshMvvm;
 using Newtonsoft.Json.Linq;
 using RaldeVik.Shared;
 using RaldeVik.Shared.Model;
+using RaldeVik.Shared.Service;
 using Xamarin.Forms;
 
 namespace RaldeVik.Student
@@ -44,6 +45,28 @@ namespace RaldeVik.Student
         }
 
         public string TextMessage => "点击扫描练习单二维码";
+
+        public override void Init(object initData)
+        {
+            base.Init(initData);
+            Device.BeginInvokeOnMainThread(CheckActived);
+        }
+
+        /// <summary>
+        /// A course of the student's class whose card is not activated yet: its activation page.
+        /// </summary>
+        public async void CheckActived()
+        {
+            var info = RaldeVikApp.LoginInfo;
+            var abacus = !info.Actived && !string.IsNullOrEmpty(info.CourseName);
+            var zxs = !info.Actived_zxs && !string.IsNullOrEmpty(info.CourseName_zxs);
+            if (AbacusActivateCardPageViewModel.Displaying || !(abacus || zxs))
+            {
+                return;
+            }
+            IsScanning = false;
+            await CoreMethods.PushPageModel<AbacusActivateCardPageViewModel>(abacus && zxs ? NeedActivedType.ALL : abacus ? NeedActivedType.ABACUS : NeedActivedType.ZXS);
+        }
 
         public ICommand ScanCommand => new Command(() => IsScanning = true);
 

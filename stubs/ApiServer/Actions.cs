@@ -80,6 +80,9 @@ namespace RaldeVik.Stubs.ApiServer {
 					case "common/modify_password": return ModifyPassword(state, request);
 					case "student/recharge": return Recharge(state, request);
 					case "qrcode/scan": return WithStudent(state, request, Exercises.Scan);
+					case "purchase/get_goods": return WithStudent(state, request, Purchases.GetGoods);
+					case "purchase/create_order": return WithStudent(state, request, Purchases.CreateOrder);
+					case "purchase/pay_result": return WithStudent(state, request, Purchases.PayResult);
 					case "qrcode/submit_answer2": return WithStudent(state, request, Exercises.Submit);
 					default: return ApiAnswer.Fail(RequestResultCode.ErrorParam, "未知的接口");
 				}

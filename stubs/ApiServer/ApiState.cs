@@ -84,7 +84,8 @@ namespace RaldeVik.Stubs.ApiServer {
 		public List<CourseCard> Cards { get; set; } = new List<CourseCard>();
 		public List<SheetData> Sheets { get; set; } = new List<SheetData>();
 		public List<QuestionData> Questions { get; set; } = new List<QuestionData>();
-		public List<JsonElement> Goods { get; set; } = new List<JsonElement>();
+		public List<GoodsData> Goods { get; set; } = new List<GoodsData>();
+		public List<PurchaseData> Purchases { get; set; } = new List<PurchaseData>();
 		public List<JsonElement> Messages { get; set; } = new List<JsonElement>();
 	}
 
@@ -107,6 +108,7 @@ namespace RaldeVik.Stubs.ApiServer {
 		internal readonly HashSet<string> VerifiedAccounts = new HashSet<string>();
 		internal readonly List<SmsMessage> Sms = new List<SmsMessage>();
 		internal readonly List<ExceptionReport> Reports = new List<ExceptionReport>();
+		internal List<Order> orders = new List<Order>();
 		/// <summary>Graded answers, oldest first.</summary>
 		internal List<Submission> submissions = new List<Submission>();
 		/// <summary>Files the server serves under /files/ (head images), by path.</summary>
@@ -151,7 +153,8 @@ namespace RaldeVik.Stubs.ApiServer {
 			data.Cards = (data.Cards ?? new List<CourseCard>()).Where(c => c != null).ToList();
 			data.Sheets ??= new List<SheetData>();
 			data.Questions ??= new List<QuestionData>();
-			data.Goods ??= new List<JsonElement>();
+			data.Goods ??= new List<GoodsData>();
+			data.Purchases ??= new List<PurchaseData>();
 			data.Messages ??= new List<JsonElement>();
 			foreach (var s in data.Students) {
 				s.Id ??= "";
@@ -209,8 +212,12 @@ namespace RaldeVik.Stubs.ApiServer {
 			get { lock (Sync) return submissions.ToList(); }
 		}
 
-		public IReadOnlyList<JsonElement> Goods {
-			get { lock (Sync) return Data.Goods.ToList(); }
+		public IReadOnlyList<PurchaseData> Purchases {
+			get { lock (Sync) return Data.Purchases.ToList(); }
+		}
+
+		public IReadOnlyList<Order> Orders {
+			get { lock (Sync) return orders.ToList(); }
 		}
 
 		public IReadOnlyList<JsonElement> Messages {

@@ -14,9 +14,11 @@ namespace Rg.Plugins.Popup {
 	public static class Popup {
 		public static bool IsInitialized { get; private set; }
 
+		/// <summary>A new activity's window has no popups yet.</summary>
 		public static void Init (Context context, Bundle bundle)
 		{
 			IsInitialized = true;
+			((PopupNavigation) PopupNavigation.Instance).Clear ();
 		}
 
 		/// <summary>The back key goes to the top popup first: unless it keeps the key, it is
@@ -75,6 +77,8 @@ namespace Rg.Plugins.Popup.Services {
 		public static IPopupNavigation Instance => instance ??= new PopupNavigation ();
 
 		public IReadOnlyList<PopupPage> PopupStack => stack.AsReadOnly ();
+
+		internal void Clear () => stack.Clear ();
 
 		public Task PushAsync (PopupPage page, bool animate = true)
 		{

@@ -38,7 +38,7 @@ namespace RaldeVik.Tests
             Assert.Equal("newpass1", device.Server.State.FindStudent("13800000003").Password);
 
             device.Type("账号", "13800000003").Type("密码", "abc123").Tap("登录").Sees("密码错误").Tap("确定");
-            device.Type("密码", "newpass1").Tap("登录").Sees("王小刚");
+            device.Type("密码", "newpass1").Tap("登录").Sees("AbacusActivateCardPage");
         }
 
         [Fact]
@@ -57,15 +57,15 @@ namespace RaldeVik.Tests
         public void NameAndHeadImageAreSetAndLoggingOffReturnsToLogin()
         {
             using var device = new Device().Start();
-            device.LogIn("13800000002", "654321").Sees("李小红").Tap("grxx_tx.png").Sees("AbacusUserInformationsPage");
-            device.Tap("李小红").Sees("修改昵称").Type("昵称", "小红").Tap("确定");
-            device.Wait(() => device.Server.State.FindStudent("13800000002").Name == "小红").Sees("昵称：\n  [3] tap 小红");
+            device.LogIn("13800000001", "123456").Sees("张小明").Tap("head/10001.png").Sees("AbacusUserInformationsPage");
+            device.Tap("张小明").Sees("修改昵称").Type("昵称", "小明").Tap("确定");
+            device.Wait(() => device.Server.State.FindStudent("13800000001").Name == "小明").Sees("昵称：\n  [3] tap 小明");
 
             var picture = Path.GetTempFileName();
             File.WriteAllBytes(picture, new byte[] { 1, 2, 3 });
-            device.Tap("grxx_tx.png").Sees("设置头像").Type("图片文件", picture).Tap("确定");
-            device.Wait(() => device.Server.State.FindStudent("13800000002").HeadImage.StartsWith("files/head/10002"));
-            device.Sees("head/10002");
+            device.Tap("head/10001.png").Sees("设置头像").Type("图片文件", picture).Tap("确定");
+            device.Wait(() => device.Server.State.FindStudent("13800000001").HeadImage.StartsWith("files/head/10001-"));
+            device.Sees("head/10001-");
 
             device.Tap("a_btn_quit.png").Sees("确定要退出登录吗").Tap("确定").Sees("LoginPage");
             File.Delete(picture);

@@ -27,13 +27,13 @@ namespace RaldeVik.Tests
         {
             using var device = new Device().Start();
             device.Sees("PopupWebPage").Tap("同 意").Sees("[1] entry 账号");
-            device.Type("账号", "13800000002").Type("密码", "654321");
-            device.Run("tap " + device.Item("switch").Number).Tap("登录").Sees("李小红");
+            device.Type("账号", "13800000001").Type("密码", "123456");
+            device.Run("tap " + device.Item("switch").Number).Tap("登录").Sees("张小明");
 
-            device.Restart().Sees("账号: 13800000002").Sees("密码: ******");
-            device.Run("tap " + (device.Item("switch").Number + 1)).Tap("登录").Sees("李小红");
+            device.Restart().Sees("账号: 13800000001").Sees("密码: ******");
+            device.Run("tap " + (device.Item("switch").Number + 1)).Tap("登录").Sees("张小明");
 
-            device.Restart().Sees("AbacusScanPage").Sees("李小红");
+            device.Restart().Sees("AbacusScanPage").Sees("张小明");
         }
     }
 }

@@ -5,3 +5,4 @@ using Xamarin.Forms;
 [assembly: Dependency(typeof(DroidMessagingManager))]
 [assembly: Dependency(typeof(NativeFunctionsDroid))]
 [assembly: Dependency(typeof(FileHelper))]
+[assembly: Dependency(typeof(PaymentServiceDroid))]

@@ -29,7 +29,7 @@ namespace com.only.pelvemex.student.wxapi
             {
                 WePayStatics.OpenPay = false;
                 this.iwxapi = WXAPIFactory.CreateWXAPI(this, null);
-                this.iwxapi.RegisterApp(Intent.GetStringExtra("wepay_appid"));
+                this.iwxapi.RegisterApp(WePayStatics.AppId);
                 this.iwxapi.HandleIntent(Intent, this);
                 WePayStatics.StartPay(this);
             }
