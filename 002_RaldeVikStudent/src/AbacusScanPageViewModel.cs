@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Input;
 using FreshMvvm;
 using Newtonsoft.Json.Linq;
@@ -112,6 +113,49 @@ namespace RaldeVik.Student
         const string URL_HELP = "https://api.example/help.html";
 
         public ICommand ShowMessageCommand => new Command(() => IsMessageListVisible = !IsMessageListVisible);
+
+        /// <summary>
+        /// A message opens as what it holds: text, a web page or a picture.
+        /// </summary>
+        public ICommand OpenMessageCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            tcs.SetResult(true);
+            var message = GlobalData.Current.MessageList.FirstOrDefault(m => m.SessionId == (string)obj);
+            if (message == null)
+            {
+                return;
+            }
+            if (message.IsUnread)
+            {
+                message.IsUnread = false;
+                GlobalData.Current.NewMessageCount--;
+            }
+            switch (message.Details.ContentType)
+            {
+                case CommonMessageContentDetails.TYPE_URL:
+                    await CoreMethods.PushPageModel<WebPageViewModel>(message.Details.AttachData, true);
+                    break;
+                case CommonMessageContentDetails.TYPE_IMAGE:
+                    await CoreMethods.PushPageModel<DisplayPicturePageViewModel>(message.Details.AttachData);
+                    break;
+                default:
+                    await CoreMethods.DisplayAlert(message.FromName, message.Details.DisplayContent, "确定");
+                    break;
+            }
+        });
+
+        public ICommand DeleteMessageCommand => new Command(obj =>
+        {
+            var message = GlobalData.Current.MessageList.FirstOrDefault(m => m.SessionId == (string)obj);
+            if (message != null)
+            {
+                GlobalData.Current.MessageList.Remove(message);
+                if (message.IsUnread)
+                {
+                    GlobalData.Current.NewMessageCount--;
+                }
+            }
+        });
 
         /// <summary>
         /// The user agreement pops up until the student has agreed to it.

@@ -2,6 +2,7 @@ using System;
 using FreshMvvm;
 using RaldeVik.Shared;
 using RaldeVik.Shared.Interface;
+using RaldeVik.Shared.Model;
 using RaldeVik.Shared.Service;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
@@ -18,6 +19,15 @@ namespace RaldeVik.Student
         public App()
         {
             FreshPageModelResolver.PageModelMapper = new PageModelMapper();
+            DependencyService.Get<IMessagingManager>().MessageObserver = new ServerMessageObserver();
+            LoginInfo.Updated += () => Device.BeginInvokeOnMainThread(() =>
+            {
+                // A course of the class may have changed: the main page checks its activation.
+                if (Current == this && MainPage is NavigationPage navigation && navigation.RootPage.BindingContext is AbacusScanPageViewModel main)
+                {
+                    main.CheckActived();
+                }
+            });
             LoadLoginPage();
         }
 

@@ -11,6 +11,7 @@ using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Com.Ixnotec.Nim.Api;
 using Xamarin.Forms.Platform.Android;
 
 namespace AndroidHost {
@@ -77,11 +78,33 @@ namespace AndroidHost {
 			return started.Task.GetAwaiter ().GetResult ();
 		}
 
-		/// <summary>Ends the app's run: its looper stops.</summary>
+		/// <summary>Ends the app's run: the application terminates and its looper stops.</summary>
 		public void Stop ()
 		{
-			Looper.MainLooper?.Quit ();
+			var looper = Looper.MainLooper;
+			new Handler (looper).Post (() => {
+				ActivityThread.Terminate ();
+				looper.Quit ();
+			});
 			thread?.Join (TimeSpan.FromSeconds (10));
+		}
+
+		/// <summary>A command of the device itself rather than of its screen (see Program);
+		/// false when the line is not one.</summary>
+		public bool Command (string line)
+		{
+			var handler = new Handler (Looper.MainLooper);
+			if (line == "launch")
+				handler.Post (ActivityThread.BringForward);
+			else if (line.StartsWith ("im push ", StringComparison.Ordinal))
+				handler.Post (() => NimApi.Server.Push (line.Substring ("im push ".Length), DateTimeOffset.Now.ToUnixTimeMilliseconds ()));
+			else if (line == "im kick")
+				handler.Post (() => NimApi.Server.Kick ());
+			else if (line == "crash")
+				handler.Post (() => throw new InvalidOperationException ("The app failed (crash asked for on the device)"));
+			else
+				return false;
+			return true;
 		}
 
 		/// <summary>A class the manifest names: its [Activity]/[Application] Name, or its

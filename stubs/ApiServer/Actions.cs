@@ -100,6 +100,9 @@ namespace RaldeVik.Stubs.ApiServer {
 			if (student.Password != request.Get("password")) {
 				return ApiAnswer.Fail(RequestResultCode.ErrorParam, "密码错误");
 			}
+			if (student.Stopped) {
+				return ApiAnswer.Fail(RequestResultCode.ErrorParam, "账号已停用");
+			}
 			string sessionId = NewSessionId();
 			state.SessionStudents[sessionId] = student.Id;
 			request.NewSessionId = sessionId;
@@ -317,7 +320,8 @@ namespace RaldeVik.Stubs.ApiServer {
 				|| !state.SessionStudents.TryGetValue(request.SessionId, out var studentId)) {
 				return null;
 			}
-			return state.FindById(studentId);
+			var student = state.FindById(studentId);
+			return student == null || student.Stopped ? null : student;
 		}
 
 		/// <summary>An action of the session's student.</summary>

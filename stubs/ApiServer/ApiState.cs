@@ -29,6 +29,8 @@ namespace RaldeVik.Stubs.ApiServer {
 		public bool Actived { get; set; }
 		/// <summary>The second course is activated (a type 1 card was used).</summary>
 		public bool Actived_zxs { get; set; }
+		/// <summary>The school stopped the account: it can't log in, its sessions end.</summary>
+		public bool Stopped { get; set; }
 
 		public StudentAccount Clone() {
 			return (StudentAccount)MemberwiseClone();

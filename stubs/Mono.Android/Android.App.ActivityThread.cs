@@ -75,6 +75,7 @@ namespace Android.App {
 		{
 			if (string.IsNullOrEmpty (packageName))
 				throw new ArgumentException ("A package needs a name.", nameof (packageName));
+			global::Android.Runtime.AndroidEnvironment.Reset ();
 			lock (gate) {
 				PackageName = packageName;
 				VersionName = versionName;
@@ -192,7 +193,7 @@ namespace Android.App {
 				bool bringForward = intent.Action == Intent.ActionMain && intent.HasCategory (Intent.CategoryLauncher)
 					&& intent.Flags.HasFlag (ActivityFlags.NewTask) && CurrentActivity != null;
 				if (bringForward || type == null)
-					TaskInBackground = false;
+					BringForward ();
 				else
 					StartActivity (type, intent);
 			};
@@ -211,6 +212,7 @@ namespace Android.App {
 			}
 		}
 
+		/// <summary>The task goes behind the home screen: its top activity pauses.</summary>
 		internal static bool MoveTaskToBack (Activity activity, bool nonRoot)
 		{
 			lock (gate) {
@@ -218,8 +220,19 @@ namespace Android.App {
 				if (!nonRoot && activity != root)
 					return false;
 				TaskInBackground = true;
-				return true;
 			}
+			CurrentActivity?.PerformPause ();
+			return true;
+		}
+
+		/// <summary>The user opens the app again (its icon, or a notification): its task comes
+		/// forward and its top activity resumes.</summary>
+		public static void BringForward ()
+		{
+			if (!TaskInBackground)
+				return;
+			TaskInBackground = false;
+			CurrentActivity?.PerformResume ();
 		}
 
 		internal static void DialogShown (AlertDialog dialog)

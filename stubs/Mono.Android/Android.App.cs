@@ -88,6 +88,11 @@ namespace Android.App {
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnPause () { }
+		protected virtual void OnResume () { }
+
+		internal void PerformPause () => OnPause ();
+		internal void PerformResume () => OnResume ();
 
 		public virtual void OnBackPressed () => Finish ();
 

@@ -193,6 +193,9 @@ namespace Android.Runtime {
 	public static class AndroidEnvironment {
 		public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
+		/// <summary>A new process of the app: no raiser yet.</summary>
+		internal static void Reset () => UnhandledExceptionRaiser = null;
+
 		/// <summary>Hands an exception that reached the Java boundary to the raisers; true when one
 		/// of them handled it. Without one, as on Android, the app dies with it.</summary>
 		internal static bool RaiseThrowable (Exception e)

@@ -21,6 +21,18 @@ namespace Xamarin.Forms.Platform.Android {
 			application.SendStart ();
 		}
 
+		protected override void OnPause ()
+		{
+			base.OnPause ();
+			Application?.SendSleep ();
+		}
+
+		protected override void OnResume ()
+		{
+			base.OnResume ();
+			Application?.SendResume ();
+		}
+
 		/// <summary>The page on top gets the back key first; when it doesn't keep it, the activity
 		/// does what Android does.</summary>
 		public override void OnBackPressed ()

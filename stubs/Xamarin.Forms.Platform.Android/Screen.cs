@@ -20,6 +20,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
@@ -107,8 +108,14 @@ namespace Xamarin.Forms.Platform.Android {
 		Page PageLayerTop ()
 		{
 			Page page = Application.NavigationProxy.ModalStack.LastOrDefault () ?? Application.MainPage;
-			while (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page)
+			// The pages that hold the page on top are on the screen too (an alert they show waits
+			// for that).
+			if (page != null)
+				page.IsPlatformEnabled = true;
+			while (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page) {
 				page = container.CurrentPage;
+				page.IsPlatformEnabled = true;
+			}
 			return page;
 		}
 
@@ -142,8 +149,13 @@ namespace Xamarin.Forms.Platform.Android {
 		{
 			var text = new StringBuilder ();
 			var list = new List<Item> ();
+			var notifications = (NotificationManager) global::Android.App.Application.Context.GetSystemService (Context.NotificationService);
+			foreach (var notification in notifications.PostedNotifications.Values)
+				text.AppendLine ($"(notification) {notification.ContentTitle}: {notification.ContentText}");
 			if (Activity.IsFinishing) {
 				text.AppendLine ("(the app is closed)");
+			} else if (ActivityThread.TaskInBackground) {
+				text.AppendLine ("(the app is in the background)");
 			} else if (dialogs.Count > 0) {
 				RenderDialog (dialogs [0], text, list);
 			} else if (page != null) {

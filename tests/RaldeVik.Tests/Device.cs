@@ -86,6 +86,17 @@ namespace RaldeVik.Tests
         public Device Tap(string text) => Run("tap " + Item(text).Number);
 
         /// <summary>
+        /// A command of the device itself: launch, im push JSON, im kick, crash.
+        /// </summary>
+        public Device Host(string command)
+        {
+            Assert.True(device.Command(command), command);
+            return this;
+        }
+
+        public AndroidDevice Phone => device;
+
+        /// <summary>
         /// Taps the element whose text is exactly this (a key of a keyboard).
         /// </summary>
         public Device Key(string text) => TapWhere(i => i.Text == text, text);

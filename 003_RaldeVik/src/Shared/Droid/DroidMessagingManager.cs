@@ -593,7 +593,7 @@ namespace RaldeVik.Shared.Droid
                 if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.O)
                 {
                     intent.PutExtra("android.provider.extra.APP_PACKAGE", context.PackageName);
-                    intent.PutExtra("android.provider.extra.CHANNEL_ID", context.ApplicationInfo.Uid);
+                    intent.PutExtra("android.provider.extra.CHANNEL_ID", channelId);
                 }
                 else if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.Lollipop)
                 {

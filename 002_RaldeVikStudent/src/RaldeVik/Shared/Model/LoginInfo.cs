@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using RaldeVik.Shared.Service;
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -19,6 +20,27 @@ namespace RaldeVik.Shared.Model {
 		public string CourseName_zxs { get; set; }
 		public bool Actived { get; set; }
 		public bool Actived_zxs { get; set; }
+
+		/// <summary>
+		/// The login info has been refreshed from the server.
+		/// </summary>
+		public static event Action Updated;
+
+		/// <summary>
+		/// Refreshes the logged-in student from the server (after the school changed the account);
+		/// a stopped account gets a login-state error, and RestService brings the login page.
+		/// </summary>
+		public static async void Update() {
+			var result = await RestService.SendRequest(null, "account", "get_info");
+			if (result.Code != RequestResultCode.Success) {
+				return;
+			}
+			var info = JsonConvert.DeserializeObject<LoginInfo>(result.Data.ToString());
+			info.Account = RaldeVikApp.LoginInfo.Account;
+			info.Password = RaldeVikApp.LoginInfo.Password;
+			RaldeVikApp.LoginInfo = info;
+			Updated?.Invoke();
+		}
 
 		public static Task<RequestResult> DoLoginAsync(string account, string password) {
 			return RestService.SendRequest(new Dictionary<string, string> {

@@ -37,10 +37,10 @@ namespace RaldeVik.Shared.Model {
 		public string Msg { get; set; }
 
 		/// <summary>
-		/// The message's content, a CommonMessageContentDetails, for a CommonMessage.
+		/// The message's content (JSON of a CommonMessageContentDetails) for a CommonMessage.
 		/// </summary>
 		[JsonProperty(PropertyName = "content")]
-		public string Content { get; set; }
+		public object Content { get; set; }
 
 		[JsonProperty(PropertyName = "time")]
 		public long Time { get; set; }
