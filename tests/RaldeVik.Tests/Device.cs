@@ -36,6 +36,8 @@ namespace RaldeVik.Tests
 
         public Device Start()
         {
+            // What a new process of the app starts with (the tests run many in one process).
+            Student.AbacusActivateCardPageViewModel.Displaying = false;
             device = AndroidDevice.Start();
             return this;
         }
