@@ -22,17 +22,19 @@ using System.Windows.Input;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Views;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android {
 	public sealed class Screen : MessageQueue.IIdleHandler {
-		public const double Width = 960, Height = 540;
+		public const double Width = 960, Height = 540, Density = 2;
 
 		/// <summary>Dialogs over the page, oldest first: alerts, prompts and action sheets.</summary>
 		readonly List<object> dialogs = new List<object> ();
 		readonly ConditionalWeakTable<Page, object> laidOut = new ConditionalWeakTable<Page, object> ();
+		readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer> ();
 		List<Item> items = new List<Item> ();
 		Page appeared;
 		string printed;
@@ -129,6 +131,8 @@ namespace Xamarin.Forms.Platform.Android {
 				top?.SendAppearing ();
 			}
 			var page = TopPage;
+			if (page != null)
+				MakeRenderers (page);
 			if (page != null && !laidOut.TryGetValue (page, out _)) {
 				laidOut.Add (page, null);
 				Enable (page);
@@ -136,6 +140,30 @@ namespace Xamarin.Forms.Platform.Android {
 			}
 			Render (page);
 		}
+
+		/// <summary>Each element whose type has an exported renderer gets one; an element with
+		/// effects gets a default one, for its effects to reach a native view.</summary>
+		void MakeRenderers (Element element)
+		{
+			if (!renderers.TryGetValue (element, out _)) {
+				var type = Registrar.Registered.GetHandlerTypeForObject (element);
+				IVisualElementRenderer renderer = null;
+				if (type != null && typeof (IVisualElementRenderer).IsAssignableFrom (type))
+					renderer = (IVisualElementRenderer) Activator.CreateInstance (type, Activity);
+				else if (element is VisualElement visual && visual.Effects.Count > 0)
+					renderer = element is Switch ? new SwitchRenderer (Activity) : (IVisualElementRenderer) new DefaultRenderer (Activity);
+				if (renderer != null) {
+					renderers.Add (element, renderer);
+					renderer.SetElement ((VisualElement) element);
+				}
+			}
+			foreach (var child in Children (element))
+				MakeRenderers (child);
+		}
+
+		/// <summary>The renderer the screen made for an element, or null.</summary>
+		public IVisualElementRenderer RendererOf (Element element) =>
+			renderers.TryGetValue (element, out var renderer) ? renderer : null;
 
 		static void Enable (Element element)
 		{
@@ -235,7 +263,7 @@ namespace Xamarin.Forms.Platform.Android {
 
 		/// <summary>Prints an element and what it holds; inside a list, images are shown too (a
 		/// list item's picture says something, a page's background does not).</summary>
-		static void Walk (Element element, StringBuilder text, List<Item> list, bool insideTappable, bool inList)
+		void Walk (Element element, StringBuilder text, List<Item> list, bool insideTappable, bool inList)
 		{
 			if (element is VisualElement visual) {
 				visual.IsPlatformEnabled = true;
@@ -333,7 +361,7 @@ namespace Xamarin.Forms.Platform.Android {
 		}
 
 		/// <summary>What a finger's tap on an element runs, or null when it is not tappable.</summary>
-		internal static Action TapOf (Element element)
+		internal Action TapOf (Element element)
 		{
 			if (element is Button button)
 				return button.SendClicked;
@@ -344,6 +372,13 @@ namespace Xamarin.Forms.Platform.Android {
 			}
 			var type = element.GetType ();
 			var touch = type.GetInterfaces ().FirstOrDefault (i => i.Name == "IAnimatableTouch");
+			var native = RendererOf (element)?.Control;
+			if (touch != null && native != null)
+				return () => {
+					var time = JavaTime ();
+					native.DispatchTouchEvent (MotionEvent.Obtain (time, time, MotionEventActions.Down, 1, 1, MetaKeyStates.None));
+					native.DispatchTouchEvent (MotionEvent.Obtain (time, time + 80, MotionEventActions.Up, 1, 1, MetaKeyStates.None));
+				};
 			if (touch != null)
 				return () => {
 					touch.GetMethod ("TouchesBegan").Invoke (element, null);
@@ -364,6 +399,8 @@ namespace Xamarin.Forms.Platform.Android {
 			}
 			return null;
 		}
+
+		static long JavaTime () => DateTimeOffset.Now.ToUnixTimeMilliseconds ();
 
 		/// <summary>The back key: an alert takes it first, then the page on top.</summary>
 		internal bool SendBackButtonPressed ()

@@ -22,7 +22,7 @@ namespace RaldeVik.Shared {
 
 	public class RestService {
 		private const double AppVersion = 15d;
-		private static string BaseUrl => Environment.GetEnvironmentVariable("RALDEVIK_API_URL") ?? "https://api.example/";
+		public static string BaseUrl => Environment.GetEnvironmentVariable("RALDEVIK_API_URL") ?? "https://api.example/";
 
 		private static HttpClient httpClient;
 		private static HttpClientHandler httpHandler;

@@ -37,6 +37,7 @@ namespace RaldeVik.Student.Droid
             // Screen size is kept in dp for the shared layout code; for example 1920px at density
             // 2 gives 960.
             RaldeVikApp.ScreenHeight = ConvertPixelsToDp(Resources.DisplayMetrics.HeightPixels);
+            RaldeVikApp.SafeLeftMargin = ConvertPixelsToDp(RaldeVik.Shared.Droid.Utils.GetNavigationBarHeightIfRoom(this));
 
             if ((int)Build.VERSION.SdkInt >= 21)
             {

@@ -73,7 +73,7 @@ namespace RaldeVik.Shared.Droid.Renderers
             //清除Cookie信息
             cookieManager.RemoveAllCookie();
             //获取登录返回的Cookie信息集合
-            System.Net.CookieCollection cookies = RestService.GetCookie().GetCookies(new Uri("http://mathcourse.example/"));
+            System.Net.CookieCollection cookies = RestService.GetCookie().GetCookies(new Uri(RestService.BaseUrl));
             //遍历Cookie集合，写入WebView的Cookie管理器
             for (int i = 0; i < cookies.Count; i++)
             {
