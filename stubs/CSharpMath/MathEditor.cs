@@ -3,8 +3,8 @@
 // text. Internal to this assembly; MathKeyboard (CSharpMath.Rendering) is its public face.
 //
 // The tree: a MathList is a row of atoms. An atom is a symbol, or a structure with slots that
-// are rows themselves: a fraction (numerator, denominator), a square root (radicand), or a
-// superscript / subscript (its script) that attaches to the atom before it. The caret is a
+// are rows themselves: a fraction (numerator, denominator) or a power (its exponent) that
+// attaches to the atom before it. The caret is a
 // position (row, index) between atoms. Empty slots are shown as placeholders (\square).
 using System;
 using System.Collections.Generic;
@@ -16,9 +16,7 @@ namespace CSharpMath.Editor
     {
         Symbol,
         Fraction,
-        Radical,
-        Superscript,
-        Subscript
+        Superscript
     }
 
     sealed class MathAtom
@@ -51,7 +49,7 @@ namespace CSharpMath.Editor
 
         public MathList Parent { get; set; }
 
-        public bool IsScript => Kind == AtomKind.Superscript || Kind == AtomKind.Subscript;
+        public bool IsScript => Kind == AtomKind.Superscript;
 
         public bool AllSlotsEmpty
         {
@@ -111,12 +109,8 @@ namespace CSharpMath.Editor
                 case MathKeyboardInput.Left: MoveLeft(); break;
                 case MathKeyboardInput.Right: MoveRight(); break;
                 case MathKeyboardInput.Backspace: Backspace(); break;
-                case MathKeyboardInput.Clear: Clear(); break;
-                case MathKeyboardInput.Return: break;
                 case MathKeyboardInput.Fraction: InsertStructure(AtomKind.Fraction); break;
-                case MathKeyboardInput.SquareRoot: InsertStructure(AtomKind.Radical); break;
                 case MathKeyboardInput.Power: InsertScript(AtomKind.Superscript); break;
-                case MathKeyboardInput.Subscript: InsertScript(AtomKind.Subscript); break;
                 default:
                     var (latex, text) = SymbolOf(key);
                     Insert(MathAtom.Symbol(latex, text));
@@ -280,12 +274,6 @@ namespace CSharpMath.Editor
                 SetCaret(parent, at);
         }
 
-        void Clear()
-        {
-            root = new MathList(null);
-            SetCaret(root, 0);
-        }
-
         void SetCaret(MathList list, int index)
         {
             caretList = list;
@@ -342,23 +330,15 @@ namespace CSharpMath.Editor
                         WriteSlot(atom.Slots[1], latex, text, ref caret);
                         latex.Append('}');
                         break;
-                    case AtomKind.Radical:
-                        latex.Append("\\sqrt{");
-                        text.Append('√');
-                        WriteSlot(atom.Slots[0], latex, text, ref caret);
-                        latex.Append('}');
-                        break;
                     case AtomKind.Superscript:
-                    case AtomKind.Subscript:
                         if (!hasBase || scriptsOnBase.Contains(atom.Kind))
                         {
                             latex.Append("\\square ");
                             text.Append('□');
                             scriptsOnBase.Clear();
                         }
-                        bool sup = atom.Kind == AtomKind.Superscript;
-                        latex.Append(sup ? "^{" : "_{");
-                        text.Append(sup ? '^' : '_');
+                        latex.Append("^{");
+                        text.Append('^');
                         WriteSlot(atom.Slots[0], latex, text, ref caret);
                         latex.Append('}');
                         scriptsOnBase.Add(atom.Kind);

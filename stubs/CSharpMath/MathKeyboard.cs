@@ -89,11 +89,6 @@ namespace CSharpMath.Rendering
         public event EventHandler RedrawRequested;
 
         /// <summary>
-        /// Raised when the Return key is pressed.
-        /// </summary>
-        public event EventHandler ReturnPressed;
-
-        /// <summary>
         /// The formula as LaTeX; empty when nothing has been entered.
         /// </summary>
         public string LaTeX => latex;
@@ -109,8 +104,6 @@ namespace CSharpMath.Rendering
             var (l, text, caret) = editor.Write();
             latex = l;
             display = new ListDisplay(text, caret);
-            if (input == MathKeyboardInput.Return)
-                ReturnPressed?.Invoke(this, EventArgs.Empty);
             RedrawRequested?.Invoke(this, EventArgs.Empty);
         }
 

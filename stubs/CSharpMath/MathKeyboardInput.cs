@@ -1,7 +1,6 @@
 // Stand-in for CSharpMath 0.2.1 (CSharpMath.Editor.MathKeyboardInput): the keys of the formula
 // keyboard. Only the keys the app's MathInputPage has (its keys' StyleIds are parsed as these
-// names, letters in both cases through the Caps key), plus the editor keys the keyboard model
-// handles (Subscript, SquareRoot, Clear, Return).
+// names, letters in both cases through the Caps key).
 namespace CSharpMath.Editor
 {
     public enum MathKeyboardInput
@@ -10,14 +9,10 @@ namespace CSharpMath.Editor
         Left,
         Right,
         Backspace,
-        Clear,
-        Return,
 
         // Structures
         Fraction,
         Power,
-        Subscript,
-        SquareRoot,
 
         // Digits and number signs
         D0,
