@@ -281,7 +281,11 @@ namespace Xamarin.Forms.Platform.Android {
 			}
 			var tap = TapOf (element);
 			if (tap != null) {
-				Add (text, list, "tap", LabelOf (element), element, tap);
+				var label = LabelOf (element);
+				// An icon alone says nothing here: its element's StyleId is shown beside it.
+				if (Shown (label).Trim ('□', ' ').Length == 0 && !string.IsNullOrEmpty (element.StyleId))
+					label += " #" + element.StyleId;
+				Add (text, list, "tap", label, element, tap);
 				insideTappable = true;
 			} else if (!insideTappable) {
 				var line = LineOf (element) ?? (inList && ImageOf (element) is string image ? "[" + image + "]" : null);
