@@ -73,9 +73,10 @@ namespace RaldeVik.Tests
 
         public Screen.Item Item(string text)
         {
-            Sees(text);
-            return Screen.Items.FirstOrDefault(i => (i.Kind + " " + i.Text).Contains(text))
-                ?? throw new Xunit.Sdk.XunitException($"Nothing to touch shows \"{text}\":\n{Screen.Text}");
+            Func<Screen.Item, bool> shows = i => (i.Kind + " " + i.Text).Contains(text);
+            Screen.Item found = null;
+            Wait(() => (found = Screen?.Items.FirstOrDefault(shows)) != null, $"Nothing to touch shows \"{text}\"");
+            return found;
         }
 
         public Device Run(string command)
@@ -105,8 +106,9 @@ namespace RaldeVik.Tests
 
         public Device TapWhere(Func<Screen.Item, bool> which, string what)
         {
-            Wait(() => Screen.Items.Any(which), "Nothing to touch is " + what);
-            return Run("tap " + Screen.Items.First(which).Number);
+            Screen.Item found = null;
+            Wait(() => (found = Screen.Items.FirstOrDefault(which)) != null, "Nothing to touch is " + what);
+            return Run("tap " + found.Number);
         }
 
         public Device Type(string field, string text) => Run($"type {Item(field).Number} {text}");
