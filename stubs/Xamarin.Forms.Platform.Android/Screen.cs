@@ -34,7 +34,8 @@ namespace Xamarin.Forms.Platform.Android {
 		/// <summary>Dialogs over the page, oldest first: alerts, prompts and action sheets.</summary>
 		readonly List<object> dialogs = new List<object> ();
 		readonly ConditionalWeakTable<Page, object> laidOut = new ConditionalWeakTable<Page, object> ();
-		readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer> ();
+		/// <summary>The renderer made for each element the screen has seen (none, for most).</summary>
+		readonly ConditionalWeakTable<Element, StrongBox<IVisualElementRenderer>> renderers = new ConditionalWeakTable<Element, StrongBox<IVisualElementRenderer>> ();
 		List<Item> items = new List<Item> ();
 		Page appeared;
 		string printed;
@@ -152,10 +153,8 @@ namespace Xamarin.Forms.Platform.Android {
 					renderer = (IVisualElementRenderer) Activator.CreateInstance (type, Activity);
 				else if (element is VisualElement visual && visual.Effects.Count > 0)
 					renderer = element is Switch ? new SwitchRenderer (Activity) : (IVisualElementRenderer) new DefaultRenderer (Activity);
-				if (renderer != null) {
-					renderers.Add (element, renderer);
-					renderer.SetElement ((VisualElement) element);
-				}
+				renderers.Add (element, new StrongBox<IVisualElementRenderer> (renderer));
+				renderer?.SetElement ((VisualElement) element);
 			}
 			foreach (var child in Children (element))
 				MakeRenderers (child);
@@ -163,7 +162,7 @@ namespace Xamarin.Forms.Platform.Android {
 
 		/// <summary>The renderer the screen made for an element, or null.</summary>
 		public IVisualElementRenderer RendererOf (Element element) =>
-			renderers.TryGetValue (element, out var renderer) ? renderer : null;
+			renderers.TryGetValue (element, out var renderer) ? renderer.Value : null;
 
 		static void Enable (Element element)
 		{
