@@ -78,6 +78,13 @@ namespace RaldeVik.Student
             tcs.SetResult(true);
         });
 
+        public ICommand GoodsListCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            IsScanning = false;
+            await CoreMethods.PushPageModel<AbacusGoodsListPageViewModel>(null);
+            tcs.SetResult(true);
+        });
+
         /// <summary>
         /// The camera read a code: the server says what it names, a sheet (its exercises to
         /// answer) or one question (its reference answer).

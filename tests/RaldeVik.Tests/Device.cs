@@ -122,16 +122,6 @@ namespace RaldeVik.Tests
             return Type("账号", account).Type("密码", password).Tap("登录");
         }
 
-        /// <summary>
-        /// Runs code on the app's main thread (where the app's own code runs) and waits for it.
-        /// </summary>
-        public void OnMain(Action action)
-        {
-            var done = new System.Threading.Tasks.TaskCompletionSource<bool>();
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => { action(); done.SetResult(true); });
-            done.Task.Wait(Timeout);
-        }
-
         public void Dispose()
         {
             device?.Stop();

@@ -1,6 +1,5 @@
 using System.Linq;
 using Payments;
-using RaldeVik.Student;
 using Xunit;
 
 namespace RaldeVik.Tests
@@ -21,14 +20,12 @@ namespace RaldeVik.Tests
         }
 
         /// <summary>
-        /// Nothing in the app opens the goods list; the main page's navigation opens it here.
+        /// The main page's goods button opens my subscriptions.
         /// </summary>
         static Device GoodsList()
         {
             var device = new Device().Start();
-            device.LogIn("13800000001", "123456").Sees("AbacusScanPage");
-            var main = (AbacusScanPageViewModel)device.Screen.TopPage.BindingContext;
-            device.OnMain(() => main.CoreMethods.PushPageModel<AbacusGoodsListPageViewModel>(null));
+            device.LogIn("13800000001", "123456").Sees("AbacusScanPage").Tap("a_btn_goods.png");
             return device.Sees("AbacusGoodsListPage").Sees("【珠心算练习】").Sees("有效期至2027-06-30");
         }
 
@@ -39,6 +36,7 @@ namespace RaldeVik.Tests
             device.Tap("数学思维").Sees("ZFSelectionPage").Tap("支 付").Sees("请选择支付方式").Tap("确定");
             device.Tap("支付宝").Tap("支 付").Sees("支付未完成").Tap("确定");
             device.Tap("微信支付").Tap("支 付").Sees("支付未完成").Tap("确定");
+            device.Tap("取 消").Sees("AbacusGoodsListPage").Tap("white_close.png").Sees("── AbacusScanPage ──");
             Assert.Equal(2, device.Server.State.Orders.Count(o => !o.Paid));
             Assert.DoesNotContain(device.Server.State.Purchases, p => p.StudentId == "10001" && p.GoodsId == "G02");
         }
