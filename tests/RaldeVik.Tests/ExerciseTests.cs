@@ -34,6 +34,8 @@ namespace RaldeVik.Tests
             Assert.Equal(new[] { "5/2" }, fractions.Answers);
 
             device.Tap("显示正确答案").Sees("AbacusDisplayResultPage").Sees("我的答案（答对4/5）");
+            device.Tap("42÷6=7").Sees("AbacusMultiBlanksAnswerListPage").Sees("[1] tap 6×7=42\n  [2] tap 42÷6=7");
+            device.Tap("42÷6=7").Sees("参考答案 ──\n  42÷6=7");
         }
 
         [Fact]
