@@ -51,6 +51,7 @@ namespace RaldeVik.Student
         {
             base.Init(initData);
             Device.BeginInvokeOnMainThread(CheckActived);
+            DependencyService.Get<Shared.Interface.IMessagingManager>().RequestEnableNotify();
         }
 
         /// <summary>

@@ -100,6 +100,8 @@ namespace AndroidHost {
 				handler.Post (() => NimApi.Server.Push (line.Substring ("im push ".Length), DateTimeOffset.Now.ToUnixTimeMilliseconds ()));
 			else if (line == "im kick")
 				handler.Post (() => NimApi.Server.Kick ());
+			else if (line == "notifications off" || line == "notifications on")
+				handler.Post (() => ActivityThread.SetNotificationsEnabled (line == "notifications on"));
 			else if (line == "crash")
 				handler.Post (() => throw new InvalidOperationException ("The app failed (crash asked for on the device)"));
 			else

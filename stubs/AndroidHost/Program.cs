@@ -4,6 +4,7 @@
 //   launch           the user taps the app's icon (the app comes back to the front)
 //   im push JSON     the IM server sends the app a custom notification with this content
 //   im kick          the IM server signs the app out (logged in elsewhere)
+//   notifications off|on   the user turns the app's notifications off or on in the system settings
 //   crash            the app's code fails with an exception nothing catches
 using System;
 using System.Threading;

@@ -235,6 +235,9 @@ namespace Android.App {
 			CurrentActivity?.PerformResume ();
 		}
 
+		/// <summary>The user turns the app's notifications on or off in the system settings.</summary>
+		public static void SetNotificationsEnabled (bool enabled) => NotificationManager.Device.Enabled = enabled;
+
 		internal static void DialogShown (AlertDialog dialog)
 		{
 			lock (gate)

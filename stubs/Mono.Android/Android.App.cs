@@ -226,14 +226,21 @@ namespace Android.App {
 				return channelId != null && channels.TryGetValue (channelId, out var channel) ? channel : null;
 		}
 
-		public bool AreNotificationsEnabled () => true;
+		/// <summary>The user's switch for the app's notifications in the system settings: on
+		/// after an install.</summary>
+		internal bool Enabled { get; set; } = true;
+
+		public bool AreNotificationsEnabled () => Enabled;
 
 		/// <summary>Posts the notification, replacing the one of the same id. As on Android 8+, an
-		/// app that targets 26 or more must name a channel that exists, or nothing is shown.</summary>
+		/// app that targets 26 or more must name a channel that exists, or nothing is shown; with
+		/// the app's notifications off, nothing is shown either.</summary>
 		public void Notify (int id, Notification notification)
 		{
 			if (notification == null)
 				throw new ArgumentNullException (nameof (notification));
+			if (!Enabled)
+				return;
 			lock (gate) {
 				bool channelsApply = (int) Build.VERSION.SdkInt >= (int) BuildVersionCodes.O && ActivityThread.TargetSdkVersion >= (int) BuildVersionCodes.O;
 				if (channelsApply && (notification.ChannelId == null || !channels.ContainsKey (notification.ChannelId))) {
@@ -250,13 +257,14 @@ namespace Android.App {
 				posted.Clear ();
 		}
 
-		/// <summary>A fresh install: no channels, nothing posted.</summary>
+		/// <summary>A fresh install: no channels, nothing posted, notifications on.</summary>
 		internal void Reset ()
 		{
 			lock (gate) {
 				channels.Clear ();
 				posted.Clear ();
 			}
+			Enabled = true;
 		}
 	}
 

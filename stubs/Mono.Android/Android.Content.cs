@@ -153,6 +153,9 @@ namespace Android.Content {
 
 		public bool HasExtra (string name) => extras.ContainsKey (name);
 
+		/// <summary>A copy of the extras; null when there are none, as on Android.</summary>
+		public Bundle Extras => extras.Count == 0 ? null : new Bundle (extras);
+
 		/// <summary>The string extra of that name; null when absent or not a string, as on Android.</summary>
 		public string GetStringExtra (string name) => extras.TryGetValue (name, out var value) ? value as string : null;
 

@@ -2,6 +2,7 @@
 // name: permissions, bundles, bitmaps, drawables. The classes with more behaviour have a file of
 // their namespace (Android.App.cs, Android.Content.cs, Android.Views.cs, ...).
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Content.PM {
@@ -14,7 +15,19 @@ namespace Android.Content.PM {
 namespace Android.OS {
 	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
 	public sealed class Bundle : Java.Lang.Object {
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+
 		public Bundle () { }
+
+		internal Bundle (IDictionary<string, object> values)
+		{
+			this.values = new Dictionary<string, object> (values);
+		}
+
+		public ICollection<string> KeySet () => values.Keys;
+
+		/// <summary>The string value of that key; null when absent or not a string, as on Android.</summary>
+		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
 	}
 }
 

@@ -9,7 +9,8 @@
 //   back           the back key
 //   scan TEXT      the camera sees a code that decodes to TEXT
 // It also sends Appearing/Disappearing as pages come and go, lays pages out on the screen's
-// size, and shows alerts (DisplayAlert) as dialogs over the page.
+// size, shows alerts (DisplayAlert) and the app's native AlertDialogs as dialogs over the page,
+// and says when the app opens the system settings (an intent none of its activities takes).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +40,7 @@ namespace Xamarin.Forms.Platform.Android {
 		List<Item> items = new List<Item> ();
 		Page appeared;
 		string printed;
+		int systemIntentsShown;
 
 		Screen (Activity activity, Application application)
 		{
@@ -176,6 +178,12 @@ namespace Xamarin.Forms.Platform.Android {
 		{
 			var text = new StringBuilder ();
 			var list = new List<Item> ();
+			foreach (var intent in ActivityThread.SystemIntents.Skip (systemIntentsShown)) {
+				systemIntentsShown++;
+				var extras = intent.Extras;
+				var shown = extras == null ? string.Empty : string.Concat (extras.KeySet ().Select (key => " " + key + "=" + extras.GetString (key)));
+				Output.WriteLine ("(system settings open " + intent.Action + shown + ")");
+			}
 			var notifications = (NotificationManager) global::Android.App.Application.Context.GetSystemService (Context.NotificationService);
 			foreach (var notification in notifications.PostedNotifications.Values)
 				text.AppendLine ($"(notification) {notification.ContentTitle}: {notification.ContentText}");
@@ -183,6 +191,12 @@ namespace Xamarin.Forms.Platform.Android {
 				text.AppendLine ("(the app is closed)");
 			} else if (ActivityThread.TaskInBackground) {
 				text.AppendLine ("(the app is in the background)");
+			} else if (ActivityThread.Dialogs.LastOrDefault () is AlertDialog native) {
+				text.AppendLine ("── AlertDialog (over " + Name (page) + ") ──");
+				text.AppendLine ("  " + native.Message);
+				foreach (var which in Enum.GetValues<DialogButtonType> ())
+					if (native.GetButton ((int) which) is { } button)
+						Add (text, list, "tap", button.Text, null, () => button.PerformClick ());
 			} else if (dialogs.Count > 0) {
 				RenderDialog (dialogs [0], text, list);
 			} else if (page != null) {
@@ -449,7 +463,9 @@ namespace Xamarin.Forms.Platform.Android {
 			case "swipe" when parts.Length == 2 && ItemOf (parts [1]) is Item swiped:
 				return Swipe (swiped.Element);
 			case "back":
-				if (dialogs.Count > 0)
+				if (ActivityThread.Dialogs.Count > 0)
+					ActivityThread.BackPressed ();
+				else if (dialogs.Count > 0)
 					Cancel (dialogs [0]);
 				else
 					Activity.OnBackPressed ();

@@ -89,7 +89,7 @@ namespace RaldeVik.Tests
         public Device Tap(string text) => Run("tap " + Item(text).Number);
 
         /// <summary>
-        /// A command of the device itself: launch, im push JSON, im kick, crash.
+        /// A command of the device itself: launch, im push JSON, im kick, notifications off|on, crash.
         /// </summary>
         public Device Host(string command)
         {

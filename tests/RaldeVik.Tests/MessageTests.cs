@@ -45,6 +45,18 @@ namespace RaldeVik.Tests
         }
 
         [Fact]
+        public void WithNotificationsOffTheMainPageAsksToTurnThemOnInTheSettings()
+        {
+            using var device = new Device().Start();
+            device.Host("notifications off").LogIn("13800000001", "123456").Sees("推送通知未开启，可能无法收到通知，去开启吗？");
+            device.Tap("去开启").Sees("AbacusScanPage");
+            var intent = Android.App.ActivityThread.SystemIntents.Single();
+            Assert.Equal("android.settings.APP_NOTIFICATION_SETTINGS", intent.Action);
+            Assert.Equal(device.Screen.Activity.PackageName, intent.GetStringExtra("android.provider.extra.APP_PACKAGE"));
+            Assert.Equal("raldevik_notify_channel_sys_student", intent.GetStringExtra("android.provider.extra.CHANNEL_ID"));
+        }
+
+        [Fact]
         public void KickedOutByTheImServerShowsTheLoginPage()
         {
             using var device = LoggedIn();
