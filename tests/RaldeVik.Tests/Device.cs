@@ -18,7 +18,7 @@ namespace RaldeVik.Tests
     public sealed class Device : IDisposable
     {
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
-        readonly string settings = Path.Combine(Path.GetTempPath(), "raldevik-test-" + Guid.NewGuid().ToString("N") + ".json");
+        static readonly string settings = Path.Combine(Path.GetTempPath(), "raldevik-test-" + Guid.NewGuid().ToString("N") + ".json");
         AndroidDevice device;
 
         /// <summary>
@@ -26,7 +26,9 @@ namespace RaldeVik.Tests
         /// </summary>
         public Device()
         {
+            // One settings file for the test process (the store reads it once), emptied as a fresh install's.
             Environment.SetEnvironmentVariable("RALDEVIK_SETTINGS", settings);
+            Plugin.Settings.CrossSettings.Current.Clear();
             Server = ApiServerHost.StartAsync(0).GetAwaiter().GetResult();
             Environment.SetEnvironmentVariable("RALDEVIK_API_URL", Server.BaseUrl);
             Screen.Output = TextWriter.Null;
