@@ -82,14 +82,12 @@ namespace Syncfusion.ListView.XForms
             BindableProperty.Create(nameof(SwipeOffset), typeof(double), typeof(SfListView), 200d,
                 propertyChanged: (b, o, n) => ((SfListView)b).UpdateItemLayout());
 
-        readonly CollectionWatcher watcher;
         int syncPosted;
 
         public SfListView()
         {
             Orientation = StackOrientation.Vertical;
             Spacing = 0;
-            watcher = new CollectionWatcher(this);
         }
 
         public IEnumerable ItemsSource
@@ -193,11 +191,14 @@ namespace Syncfusion.ListView.XForms
 
         void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {
-            watcher.Watch(newValue as INotifyCollectionChanged);
+            if (oldValue is INotifyCollectionChanged oldSource)
+                oldSource.CollectionChanged -= OnCollectionChanged;
+            if (newValue is INotifyCollectionChanged newSource)
+                newSource.CollectionChanged += OnCollectionChanged;
             Sync();
         }
 
-        internal void OnCollectionChanged()
+        void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (Device.IsInvokeRequired)
             {
@@ -286,37 +287,6 @@ namespace Syncfusion.ListView.XForms
                 return true;
             // Boxed values and strings are the same item when equal.
             return a != null && (a.GetType().IsValueType || a is string) && a.Equals(b);
-        }
-
-        /// <summary>
-        /// Listens to the ItemsSource collection without keeping the list view alive.
-        /// </summary>
-        sealed class CollectionWatcher
-        {
-            readonly WeakReference<SfListView> owner;
-            INotifyCollectionChanged source;
-
-            public CollectionWatcher(SfListView owner)
-            {
-                this.owner = new WeakReference<SfListView>(owner);
-            }
-
-            public void Watch(INotifyCollectionChanged newSource)
-            {
-                if (source != null)
-                    source.CollectionChanged -= OnChanged;
-                source = newSource;
-                if (source != null)
-                    source.CollectionChanged += OnChanged;
-            }
-
-            void OnChanged(object sender, NotifyCollectionChangedEventArgs e)
-            {
-                if (owner.TryGetTarget(out var list))
-                    list.OnCollectionChanged();
-                else
-                    Watch(null);
-            }
         }
     }
 
