@@ -33,24 +33,11 @@ namespace Com.Ixnotec.Nim.Api {
 		static readonly List<INimOnlineStatusObserver> statusObservers = new List<INimOnlineStatusObserver> ();
 		static readonly List<INimNotificationObserver> notificationObservers = new List<INimNotificationObserver> ();
 		static string account;
-		static string avatar;
-		static string name;
 
-		/// <summary>The options Init was given.</summary>
-		public static SDKOptions SdkOptions { get; private set; }
-		public static UIKitOptions UIKitOptions { get; private set; }
-
-		/// <summary>Whether the SDK shows status bar notifications for new messages (EnableNotification).</summary>
-		public static bool NotificationEnabled { get; private set; } = true;
-
-		/// <summary>Starts the SDK with its options; with a login info it signs that account in
-		/// (as Login). mixPush: whether vendor push is used.</summary>
+		/// <summary>Starts the SDK; with a login info it signs that account in (as Login).
+		/// mixPush: whether vendor push is used.</summary>
 		public static void Init (Context context, SDKOptions sdkOptions, UIKitOptions uiKitOptions, LoginInfo loginInfo, bool mixPush)
 		{
-			lock (gate) {
-				SdkOptions = sdkOptions;
-				UIKitOptions = uiKitOptions;
-			}
 			if (loginInfo != null)
 				Login (loginInfo.Account, loginInfo.Token, null);
 		}
@@ -100,25 +87,23 @@ namespace Com.Ixnotec.Nim.Api {
 			}
 		}
 
+		/// <summary>Whether the SDK shows status bar notifications for new messages: this service
+		/// sends the client no messages of its own, so it has none to show.</summary>
 		public static void EnableNotification (bool enable)
 		{
-			lock (gate)
-				NotificationEnabled = enable;
 		}
 
-		/// <summary>Sets the user's avatar on the server; answers OnSuccess (null) on the main looper.</summary>
+		/// <summary>The server takes the user's avatar (nothing here shows it); answers OnSuccess (null)
+		/// on the main looper.</summary>
 		public static void UpdateAvatar (string avatar, IRequestCallback callback)
 		{
-			lock (gate)
-				NimApi.avatar = avatar;
 			OnMainThread (() => callback?.OnSuccess (null));
 		}
 
-		/// <summary>Sets the user's name on the server; answers OnSuccess (null) on the main looper.</summary>
+		/// <summary>The server takes the user's name (nothing here shows it); answers OnSuccess (null)
+		/// on the main looper.</summary>
 		public static void UpdateName (string name, IRequestCallback callback)
 		{
-			lock (gate)
-				NimApi.name = name;
 			OnMainThread (() => callback?.OnSuccess (null));
 		}
 
@@ -145,23 +130,6 @@ namespace Com.Ixnotec.Nim.Api {
 				get {
 					lock (gate)
 						return account;
-				}
-			}
-
-			/// <summary>The avatar and name last set by the client.</summary>
-			public static string Avatar
-			{
-				get {
-					lock (gate)
-						return avatar;
-				}
-			}
-
-			public static string Name
-			{
-				get {
-					lock (gate)
-						return name;
 				}
 			}
 
@@ -199,25 +167,11 @@ namespace Com.Ixnotec.Nim.Api {
 }
 
 namespace Com.Ixnotec.Nim.UIKit {
-	/// <summary>The UI kit's cache of app resources by key (avatar keys to drawable ids).</summary>
+	/// <summary>The UI kit's cache of app resources by key (avatar keys to drawable ids), for
+	/// the kit's own views, which this app does not show.</summary>
 	public static class AimCache {
-		static readonly Dictionary<string, int> resources = new Dictionary<string, int> ();
-
-		public static IReadOnlyDictionary<string, int> ResourceMap
-		{
-			get {
-				lock (resources)
-					return new Dictionary<string, int> (resources);
-			}
-		}
-
 		public static void SetResourceMap (IDictionary<string, Java.Lang.Integer> map)
 		{
-			lock (resources) {
-				resources.Clear ();
-				foreach (var entry in map)
-					resources [entry.Key] = entry.Value.IntValue ();
-			}
 		}
 	}
 }

@@ -2,7 +2,6 @@
 // assembly (001) does not hold: online status codes, SDK options, notification settings, login
 // info, custom notifications, the notifier customization and the user info provider.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 using Com.Zenvalor.Nimlib.Sdk.Msg;
 using Com.Zenvalor.Nimlib.Sdk.Msg.Model;
@@ -11,23 +10,12 @@ using Com.Zenvalor.Nimlib.Sdk.Uinfo;
 namespace Com.Zenvalor.Nimlib.Sdk {
 	/// <summary>The client's online status (a Java enum: one instance per value, compared with ==).</summary>
 	public sealed class StatusCode : Java.Lang.Enum {
-		readonly string name;
-
-		StatusCode (string name)
+		StatusCode ()
 		{
-			this.name = name;
 		}
 
-		public static StatusCode Unlogin { get; } = new StatusCode ("UNLOGIN");
-		public static StatusCode NetBroken { get; } = new StatusCode ("NET_BROKEN");
-		public static StatusCode Connecting { get; } = new StatusCode ("CONNECTING");
-		public static StatusCode Logining { get; } = new StatusCode ("LOGINING");
-		public static StatusCode Logined { get; } = new StatusCode ("LOGINED");
-		public static StatusCode Kickout { get; } = new StatusCode ("KICKOUT");
-		public static StatusCode Forbidden { get; } = new StatusCode ("FORBIDDEN");
-		public static StatusCode PwdError { get; } = new StatusCode ("PWD_ERROR");
-
-		public override string ToString () => name;
+		public static StatusCode Logined { get; } = new StatusCode ();
+		public static StatusCode Kickout { get; } = new StatusCode ();
 	}
 
 	public class SDKOptions : Java.Lang.Object {
@@ -59,18 +47,12 @@ namespace Com.Zenvalor.Nimlib.Sdk {
 		public bool ShowBadge { get; set; }
 	}
 
-	/// <summary>How long uploaded files stay on the file server, by scene (days).</summary>
+	/// <summary>How long uploaded files stay on the file server, by scene (days); this service
+	/// keeps no files.</summary>
 	public class NosTokenSceneConfig : Java.Lang.Object {
-		public const string DefaultIMScene = "nim_default_im";
-		public const string DefaultProfileScene = "nim_default_profile_icon";
-
-		readonly Dictionary<string, int> expireDays = new Dictionary<string, int> ();
-
-		public IReadOnlyDictionary<string, int> NosTokenScene => expireDays;
-
-		public void UpdateDefaultIMSceneExpireTime (int expireTimeByDay) => expireDays [DefaultIMScene] = expireTimeByDay;
-		public void UpdateDefaultProfileSceneExpireTime (int expireTimeByDay) => expireDays [DefaultProfileScene] = expireTimeByDay;
-		public void AppendCustomScene (string sceneKey, int expireTimeByDay) => expireDays [sceneKey] = expireTimeByDay;
+		public void UpdateDefaultIMSceneExpireTime (int expireTimeByDay) { }
+		public void UpdateDefaultProfileSceneExpireTime (int expireTimeByDay) { }
+		public void AppendCustomScene (string sceneKey, int expireTimeByDay) { }
 	}
 }
 

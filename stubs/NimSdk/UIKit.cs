@@ -2,7 +2,6 @@
 // assembly (001) does not hold: the kit's options, its user info provider, the revoke tip text
 // and the screen size helper.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
 using Android.Runtime;
@@ -18,9 +17,9 @@ namespace Com.Zenvalor.Nim.Uikit.Api {
 }
 
 namespace Com.Zenvalor.Nim.Uikit.Api.Model.User {
-	/// <summary>Hears that users' names or avatars changed. Nothing in this app registers one.</summary>
+	/// <summary>Hears that users' names or avatars changed. Nothing in this app registers one; the
+	/// app names its namespace.</summary>
 	public interface IUserInfoObserver : IJavaObject {
-		void OnUserInfoChanged (IList<string> accounts);
 	}
 }
 
@@ -29,10 +28,7 @@ namespace Com.Zenvalor.Nim.Uikit.Api.Wrapper {
 	public class NimUserInfoProvider : Java.Lang.Object, IUserInfoProvider {
 		public NimUserInfoProvider (Context context)
 		{
-			Context = context;
 		}
-
-		public Context Context { get; }
 	}
 
 	public static class MessageRevokeTip {
