@@ -62,10 +62,10 @@ namespace RaldeVik.Stubs.ApiServer {
 			};
 			state.orders.Add(order);
 			string payData = payType == 1
-				? $"app_id=2021000000000000&method=alipay.trade.app.pay&biz_content={JsonSerializer.Serialize(new { out_trade_no = order.Id, total_amount = goods.Price, subject = goods.Name })}"
+				? $"app_id=stand-in-alipay-app&method=alipay.trade.app.pay&biz_content={JsonSerializer.Serialize(new { out_trade_no = order.Id, total_amount = goods.Price, subject = goods.Name })}"
 				: JsonSerializer.Serialize(new {
-					AppId = "wx1a2b3c4d5e6f7a8b",
-					PartnerId = "1900000109",
+					AppId = "stand-in-wechat-app",
+					PartnerId = "stand-in-merchant",
 					PrepayId = "wx" + order.Id,
 					NonceStr = Guid.NewGuid().ToString("N"),
 					Timestamp = DateTimeOffset.Now.ToUnixTimeSeconds().ToString(CultureInfo.InvariantCulture),

@@ -29,9 +29,6 @@ namespace Com.Tencent.MM.Opensdk.Modelbase {
 			public const int ErrOk = 0;
 			public const int ErrComm = -1;
 			public const int ErrUserCancel = -2;
-			public const int ErrSentFailed = -3;
-			public const int ErrAuthDenied = -4;
-			public const int ErrUnsupport = -5;
 		}
 	}
 }
@@ -83,11 +80,11 @@ namespace Com.Tencent.MM.Opensdk.Openapi {
 
 	sealed class WXApi : Java.Lang.Object, IWXAPI {
 		internal const int CommandPayByWx = 5;
-		const string CommandTypeExtra = "_wxapi_command_type";
-		const string ErrCodeExtra = "_wxapi_baseresp_errcode";
-		const string TransactionExtra = "_wxapi_baseresp_transaction";
-		const string PrepayIdExtra = "_wxapi_payresp_prepayid";
-		const string ExtDataExtra = "_wxapi_payresp_extdata";
+		const string CommandTypeExtra = "wechat_stand_in.command_type";
+		const string ErrCodeExtra = "wechat_stand_in.err_code";
+		const string TransactionExtra = "wechat_stand_in.transaction";
+		const string PrepayIdExtra = "wechat_stand_in.prepay_id";
+		const string ExtDataExtra = "wechat_stand_in.ext_data";
 
 		readonly Context context;
 		string registeredAppId;
