@@ -293,20 +293,20 @@ namespace Com.Zenvalor.Nim.Uikit.Common.Util.Storage
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.zenvalor.nim.uikit.common.util.storage']/class[@name='StorageType.DirectoryName']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Lcom/zenvalor/nim/uikit/common/util/storage/StorageType$DirectoryName;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
 				// NewString creates a JNI local reference that only this method owns. The finally
 				// block deletes it whether valueOf returns or throws, including when the name
 				// matches no constant.
 				var native_name = JNIEnv.NewString (name);
-				const string __id = "valueOf.(Ljava/lang/String;)Ljava/lang/Enum;";
+				const string __id = "valueOf.(Ljava/lang/String;)Lcom/zenvalor/nim/uikit/common/util/storage/StorageType$DirectoryName;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_name);
 					var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-					// The Java signature returns java.lang.Enum, so the id must keep that return
-					// type for the method lookup to succeed. Callers receive a Java.Lang.Enum and
+					// The id must carry the DirectoryName return type the Java method declares
+					// for the method lookup to succeed. Callers receive a Java.Lang.Enum and
 					// must cast it to DirectoryName themselves.
 					return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
