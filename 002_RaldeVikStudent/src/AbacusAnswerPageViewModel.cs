@@ -73,7 +73,7 @@ namespace RaldeVik.Student
             var orderNumber = 0;
             foreach (var data in _initData.Data)
             {
-                string answer = data.Answer.ToString();
+                string answer = data.Answer?.ToString();
                 if (!string.IsNullOrEmpty(answer))
                 {
                     // A null or empty Answer field yields no titles for that entry, so that code

@@ -1,4 +1,5 @@
 using System.Linq;
+using RaldeVik.Shared.Model;
 using Xunit;
 
 namespace RaldeVik.Tests
@@ -36,6 +37,21 @@ namespace RaldeVik.Tests
             device.Tap("显示正确答案").Sees("AbacusDisplayResultPage").Sees("我的答案（答对4/5）");
             device.Tap("42÷6=7").Sees("AbacusMultiBlanksAnswerListPage").Sees("[1] tap 6×7=42\n  [2] tap 42÷6=7");
             device.Tap("42÷6=7").Sees("参考答案 ──\n  42÷6=7");
+        }
+
+        /// <summary>
+        /// An exercise that comes without titles (a null Answer) adds no rows; the sheet still opens.
+        /// </summary>
+        [Fact]
+        public void AnExerciseWithoutTitlesAddsNoRows()
+        {
+            var sheet = new AnswerPageInitData();
+            sheet.Data.Add(new AnswerData { Id = "S3-1", Title = "第三课", Answer = null });
+            sheet.Data.Add(new AnswerData { Id = "S3-2", Title = "第三课", Answer = "[{\"Id\":\"1\",\"Blanks\":[{\"Prefix\":\"1+1=\",\"Content\":\"2\",\"Editable\":true}]}]" });
+            var answerPage = new Student.AbacusAnswerPageViewModel();
+            answerPage.Init(sheet);
+            Assert.Equal("第三课", answerPage.Title);
+            Assert.Equal(new[] { "1." }, answerPage.AnswerItems.Select(i => i.Id));
         }
 
         [Fact]
