@@ -82,7 +82,7 @@ namespace RaldeVik.Student
         {
             get
             {
-                return new Command(() =>
+                return new Command(async () =>
                 {
                     // A null field means it was never set. Any null goes to the else branch, and
                     // an emptied field is stopped by the length checks.
@@ -113,7 +113,7 @@ namespace RaldeVik.Student
                         if (NewPassword == ConfirmNewPassword)
                         {
                             //判断是否成功
-                            var requestResult = RestService.SendRequest(new Dictionary<string, string>() { { "old", OldPassword }, { "new", NewPassword } }, "common", "modify_password").Result;
+                            var requestResult = await RestService.SendRequest(new Dictionary<string, string>() { { "old", OldPassword }, { "new", NewPassword } }, "common", "modify_password");
                             if (requestResult.Code == RequestResultCode.Success)
                             {
                                 CoreMethods.DisplayAlert("成功", "修改密码成功", "确定");
