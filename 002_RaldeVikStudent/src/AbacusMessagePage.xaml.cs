@@ -34,6 +34,12 @@ namespace RaldeVik.Student
 
             // Shows either both confirm and cancel or only close, never both sets. All three start
             // hidden in XAML, so a missing binding context leaves no button visible.
+            if (_vm == null)
+            {
+                _okBtn.IsVisible = _cancelBtn.IsVisible = _closeBtn.IsVisible = false;
+                return;
+            }
+
             if (_vm.IsConfirmButtonVisible)
             {
                 _okBtn.IsVisible = _cancelBtn.IsVisible = true;
