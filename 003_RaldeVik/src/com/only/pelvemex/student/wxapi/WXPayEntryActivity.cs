@@ -38,6 +38,11 @@ namespace com.only.pelvemex.student.wxapi
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
+            if (this.iwxapi == null)
+            {
+                this.iwxapi = WXAPIFactory.CreateWXAPI(this, null);
+                this.iwxapi.RegisterApp(WePayStatics.AppId);
+            }
             this.Intent = intent;
             this.iwxapi.HandleIntent(intent, this);
         }
