@@ -27,6 +27,8 @@ namespace RaldeVik.Student
         {
             base.OnBindingContextChanged();
             _vm = BindingContext as AbacusReferenceAnswerPageViewModel;
+            if (_vm == null)
+                return;
             // The page subscribes each time the binding context changes and unsubscribes only on
             // back, so the view model must be set once.
             _vm.PropertyChanged += _vm_PropertyChanged;

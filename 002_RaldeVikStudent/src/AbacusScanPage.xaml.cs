@@ -41,8 +41,8 @@ namespace RaldeVik.Student
         {
             base.OnBindingContextChanged();
             _vm = BindingContext as AbacusScanPageViewModel;
-            // Throws if the binding context is not an AbacusScanPageViewModel.
-            _vm.PropertyChanged += _vm_PropertyChanged;
+            if (_vm != null)
+                _vm.PropertyChanged += _vm_PropertyChanged;
         }
 
         protected override bool OnBackButtonPressed()
