@@ -82,10 +82,10 @@ namespace RaldeVik.Student
                 return;
             if (!this._vm.Editable)
                 return;
-            // Key 1002 moves to the next editable blank after the current one (Flag is its index
+            // KEY_ENTER moves to the next editable blank after the current one (Flag is its index
             // in AnswerItems). Setting IsSelected focuses that blank through the two-way binding.
-            // If none follows, it falls through as 1111 and closes the keyboard.
-            if (e == 1002)
+            // If none follows, it falls through as KEY_HIDE and closes the keyboard.
+            if (e == CustomKeyboard.KEY_ENTER)
             {
                 if (this._wordKeyboard.CurrentEntry != null)
                 {
@@ -99,11 +99,11 @@ namespace RaldeVik.Student
                         }
                     }
                 }
-                e = 1111;
+                e = CustomKeyboard.KEY_HIDE;
             }
-            // Only 1111, a close request, gets past here. Other key codes are left to the keyboard
+            // Only KEY_HIDE, a close request, gets past here. Other key codes are left to the keyboard
             // itself.
-            if (e != 1111)
+            if (e != CustomKeyboard.KEY_HIDE)
                 return;
             this._wordKeyboard.IsVisible = false;
             this.SetGridHeight();

@@ -68,9 +68,9 @@ namespace RaldeVik.Student
 
         void _wordKeyboard_KeyPressed(object sender, int e)
         {
-            // Only codes 1111 and 1002 close the keyboard and release the focused entry; every
+            // Only KEY_HIDE and KEY_ENTER close the keyboard and release the focused entry; every
             // other key code is left for the keyboard itself to handle.
-            if (e != 1111 && e != 1002)
+            if (e != CustomKeyboard.KEY_HIDE && e != CustomKeyboard.KEY_ENTER)
                 return;
 
             _wordKeyboard.IsVisible = false;
