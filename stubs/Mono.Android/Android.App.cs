@@ -242,7 +242,7 @@ namespace Android.App {
 			if (!Enabled)
 				return;
 			lock (gate) {
-				bool channelsApply = (int) Build.VERSION.SdkInt >= (int) BuildVersionCodes.O && ActivityThread.TargetSdkVersion >= (int) BuildVersionCodes.O;
+				bool channelsApply = Build.VERSION.SdkInt >= BuildVersionCodes.O && ActivityThread.TargetSdkVersion >= (int) BuildVersionCodes.O;
 				if (channelsApply && (notification.ChannelId == null || !channels.ContainsKey (notification.ChannelId))) {
 					Console.Error.WriteLine ("NotificationService: No Channel found for pkg=" + ActivityThread.PackageName + ", channelId=" + notification.ChannelId + ", id=" + id);
 					return;

@@ -39,7 +39,7 @@ namespace RaldeVik.Student.Droid
             RaldeVikApp.ScreenHeight = ConvertPixelsToDp(Resources.DisplayMetrics.HeightPixels);
             RaldeVikApp.SafeLeftMargin = ConvertPixelsToDp(RaldeVik.Shared.Droid.Utils.GetNavigationBarHeightIfRoom(this));
 
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 // Setting the private status bar height to 0 in Forms lets the full-screen page
                 // use that strip; the field name differs across Forms versions, so both are tried.
@@ -54,7 +54,7 @@ namespace RaldeVik.Student.Droid
                 field?.SetValue(this, 0);
             }
 
-            if ((int)Build.VERSION.SdkInt >= 28)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.P)
             {
                 global::Android.Content.Res.UiMode currentNightMode = Resources.Configuration.UiMode;
 

@@ -17,7 +17,7 @@ namespace RaldeVik.Student.Droid
         /// <summary>
         /// 当前文本颜色支持
         /// </summary>
-        private static bool _isCurTextColorEnabled = (int)global::Android.OS.Build.VERSION.SdkInt <= 28;
+        private static bool _isCurTextColorEnabled = global::Android.OS.Build.VERSION.SdkInt <= global::Android.OS.BuildVersionCodes.P;
         /// <summary>
         /// 文本笔刷
         /// </summary>
