@@ -58,7 +58,7 @@ namespace com.only.pelvemex.student.wxapi
             // "0", and any other code as an empty string.
             if (resp.Type == 5)
             {
-                if (resp.errCode == 0)
+                if (resp.errCode == BaseResp.ErrCode.ErrOk)
                 {
                     WePayStatics.WepayCallback.OnResult("0");
                 }
