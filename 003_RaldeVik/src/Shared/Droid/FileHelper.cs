@@ -14,8 +14,7 @@ namespace RaldeVik.Shared.Droid
         /// </summary>
         public Stream LoadFile(string fileName)
         {
-            FileStream fileStream = new FileStream(fileName,FileMode.Open,FileAccess.Read);
-            return fileStream;
+            return new FileStream(fileName,FileMode.Open,FileAccess.Read);
         }
 
         public bool IsFileExist(string filename)

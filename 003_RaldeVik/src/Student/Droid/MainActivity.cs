@@ -100,8 +100,7 @@ namespace RaldeVik.Student.Droid
         private int ConvertPixelsToDp(float pixelValue)
         {
             // Truncated rather than rounded, so fractions of a dp are dropped.
-            var dp = (int)(pixelValue / Resources.DisplayMetrics.Density);
-            return dp;
+            return (int)(pixelValue / Resources.DisplayMetrics.Density);
         }
 
         /// <summary>
