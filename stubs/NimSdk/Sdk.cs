@@ -1,5 +1,5 @@
 // Stand-in for the IM SDK types (Com.Zenvalor.Nimlib.Sdk.*) the app calls that the binding
-// assembly (001) does not hold: online status codes, SDK options, notification settings, login
+// assembly does not hold: online status codes, SDK options, notification settings, login
 // info, custom notifications, the notifier customization and the user info provider.
 using System;
 using Android.Runtime;

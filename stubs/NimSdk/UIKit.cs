@@ -1,5 +1,5 @@
 // Stand-in for the IM UI kit types (Com.Zenvalor.Nim.Uikit.*) the app calls that the binding
-// assembly (001) does not hold: the kit's options, its user info provider, the revoke tip text
+// assembly does not hold: the kit's options, its user info provider, the revoke tip text
 // and the screen size helper.
 using System;
 using Android.Content;

@@ -6,7 +6,7 @@ using Xunit;
 namespace RaldeVik.Tests
 {
     /// <summary>
-    /// 001: a Java object reaches managed code through the binding's invoker, which checks the
+    /// The binding assembly: a Java object reaches managed code through the binding's invoker, which checks the
     /// object's Java class before wrapping it.
     /// </summary>
     public class BindingTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace RaldeVik.Tests
 {
     /// <summary>
-    /// What 003's renderers and effects make of the elements the pages show.
+    /// What the Android head's renderers and effects make of the elements the pages show.
     /// </summary>
     public class RendererTests
     {
