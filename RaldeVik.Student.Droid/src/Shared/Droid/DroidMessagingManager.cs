@@ -507,7 +507,7 @@ namespace RaldeVik.Shared.Droid
         private static bool IsBuildAndTargetO(Context context)
         {
             // Both the device and the app's target SDK must be at least Android 8.
-            return (int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.O &&
+            return Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O &&
                     context.ApplicationInfo.TargetSdkVersion >= Android.OS.BuildVersionCodes.O;
         }
     }
@@ -558,7 +558,7 @@ namespace RaldeVik.Shared.Droid
             // The app-wide switch. Below Android 8, or without a manager, it decides alone.
             var result = compat.AreNotificationsEnabled();
             // Android 8.0
-            if (manager == null || (int)Android.OS.Build.VERSION.SdkInt < (int)Android.OS.BuildVersionCodes.O)
+            if (manager == null || Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.O)
             {
                 return result;
             }
@@ -571,7 +571,7 @@ namespace RaldeVik.Shared.Droid
                 channel = NotificationChannelCompat26.CreateNIMMessageNotificationChannel(context);
             }
             // Importance None means the user turned this channel off, even with the app switch on.
-            return result && channel != null && (int)channel.Importance != (int)NotificationImportance.None;
+            return result && channel != null && channel.Importance != NotificationImportance.None;
         }
 
         /**
@@ -590,12 +590,12 @@ namespace RaldeVik.Shared.Droid
                 intent.SetAction("android.settings.APP_NOTIFICATION_SETTINGS");
                 // Extras depend on the version. Android 8+ gets the provider extra keys, and 5.0
                 // to 7.1 gets app_package and app_uid. Below 5.0 there are no extras.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.O)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
                 {
                     intent.PutExtra("android.provider.extra.APP_PACKAGE", context.PackageName);
                     intent.PutExtra("android.provider.extra.CHANNEL_ID", channelId);
                 }
-                else if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.Lollipop)
+                else if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                 {
                     intent.PutExtra("app_package", context.PackageName);
                     intent.PutExtra("app_uid", context.ApplicationInfo.Uid);

@@ -105,9 +105,9 @@ namespace RaldeVik.Shared.Droid
 
             if (view == null) return false;
 
-            int vi = (int)view.Visibility;
+            ViewStates vi = view.Visibility;
 
-            if (vi == (int)ViewStates.Gone || vi == (int)ViewStates.Invisible)
+            if (vi == ViewStates.Gone || vi == ViewStates.Invisible)
             {
                 return false;
             }

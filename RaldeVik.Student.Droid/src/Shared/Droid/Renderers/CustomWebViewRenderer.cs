@@ -33,7 +33,7 @@ namespace RaldeVik.Shared.Droid.Renderers
         {
             // Only API 21 and 22 get a context built from a blank Configuration; every other level
             // uses the context unchanged.
-            if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Lollipop && (int)Build.VERSION.SdkInt < (int)BuildVersionCodes.M)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop && Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 return context.CreateConfigurationContext(new global::Android.Content.Res.Configuration());
             }
