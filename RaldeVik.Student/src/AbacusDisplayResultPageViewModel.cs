@@ -34,8 +34,7 @@ namespace RaldeVik.Student
         /// </summary>
         public ICommand ShowAnswerCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
-            var index = Items.FindIndex(i => i.RightAnswer == obj);
-            var start = index;
+            var start = Items.FindIndex(i => i.RightAnswer == obj);
             while (start > 0 && string.IsNullOrEmpty(Items[start].Id))
             {
                 start--;

@@ -151,8 +151,7 @@ namespace RaldeVik.Student
         {
             if (e)
             {
-                TitleView tView = sender as TitleView;
-                _wordKeyboard.CurrentEntry = tView;
+                _wordKeyboard.CurrentEntry = sender as TitleView;
                 _wordKeyboard.IsVisible = true;
                 SetGridHeight();
             }

@@ -298,14 +298,12 @@ namespace RaldeVik.Student
                     if (Password == Password1)
                     {
                         // 更新账号信息
-                        var formData = new Dictionary<string, string>{
+                        var result = await RestService.SendRequest(
+                            new Dictionary<string, string>{
                                 {@"role", @"5"},
                                 {@"account", this._verifiedName},
                                 {@"password", this.Password},
-                            };
-
-                        var result = await RestService.SendRequest(
-                            formData, 
+                            }, 
                             @"account", 
                             @"reset_password");
 

@@ -417,8 +417,7 @@ namespace RaldeVik.Shared.Droid
         private static void InitStatusBarNotificationConfig(SDKOptions options)
         {
             // load 用户的 StatusBarNotificationConfig 设置项
-            StatusBarNotificationConfig config = LoadStatusBarNotificationConfig();
-            options.StatusBarNotificationConfig = config;
+            options.StatusBarNotificationConfig = LoadStatusBarNotificationConfig();
         }
 
         /**
@@ -445,9 +444,7 @@ namespace RaldeVik.Shared.Droid
 
         private static MixPushConfig BuildMixPushConfig()
         {
-            MixPushConfig config = new MixPushConfig();
-
-            return config;
+            return new MixPushConfig();
         }
     }
 
@@ -607,8 +604,7 @@ namespace RaldeVik.Shared.Droid
                 Intent intent = new Intent();
                 intent.SetAction("android.settings.APPLICATION_DETAILS_SETTINGS");
                 // A "package:" URI with this package name selects this app's details page.
-                Android.Net.Uri uri = Android.Net.Uri.FromParts("package", context.PackageName, null);
-                intent.SetData(uri);
+                intent.SetData(Android.Net.Uri.FromParts("package", context.PackageName, null));
                 Platform.CurrentActivity.StartActivity(intent);
             }
         }

@@ -26,9 +26,7 @@ namespace RaldeVik.Shared.Droid
 
         public string AppVersionName()
         {
-            var pm = Android.App.Application.Context.PackageManager;
-            var info = pm.GetPackageInfo(Android.App.Application.Context.PackageName, 0);
-            return info.VersionName;
+            return Android.App.Application.Context.PackageManager.GetPackageInfo(Android.App.Application.Context.PackageName, 0).VersionName;
         }
 
         /// <summary>

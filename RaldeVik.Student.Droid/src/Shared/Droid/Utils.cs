@@ -38,8 +38,7 @@ namespace RaldeVik.Shared.Droid
         {
             // Reads a brand-specific global setting. A missing key reads as 0, meaning buttons.
             // Any nonzero value counts as gestures.
-            var val = Settings.Global.GetInt(context.ContentResolver, GetDeviceInfo(), 0);
-            return val != 0;
+            return Settings.Global.GetInt(context.ContentResolver, GetDeviceInfo(), 0) != 0;
         }
 
         public static string GetDeviceInfo()

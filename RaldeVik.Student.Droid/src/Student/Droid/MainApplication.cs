@@ -79,8 +79,7 @@ namespace RaldeVik.Student.Droid
             formParts.Add("version_name", global::Android.OS.Build.VERSION.Codename);
             // Blocks until the report is sent, since after this handler returns the process may
             // end.
-            Task<RequestResult> task = RestService.SendRequest(formParts, "account", "exception");
-            task.Wait();
+            RestService.SendRequest(formParts, "account", "exception").Wait();
         }
     }
 }

@@ -111,8 +111,7 @@ namespace RaldeVik.Student.Droid
             // An empty family keeps the current typeface rather than resetting it.
             if (!string.IsNullOrEmpty(Element.FontFamily))
             {
-                Typeface typeface = Element.Font.ToTypeface();
-                Control.SetTypeface(typeface, TypefaceStyle.Normal);
+                Control.SetTypeface(Element.Font.ToTypeface(), TypefaceStyle.Normal);
             }
         }
 

@@ -80,8 +80,7 @@ namespace RaldeVik.Shared {
 				} else {
 					httpRequest.RequestUri = new Uri($"{BaseUrl}mobileqysw.php?m=restqysw&c={controller}&a={action}{string.Empty}");
 					httpRequest.Method = HttpMethod.Post;
-					HttpContent content = new StringContent(request.ToString());
-					httpRequest.Content = content;
+					httpRequest.Content = new StringContent(request.ToString());
 					httpRequest.Content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
 				}
 				try {

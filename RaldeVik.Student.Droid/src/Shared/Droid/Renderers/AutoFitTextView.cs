@@ -81,7 +81,6 @@ namespace RaldeVik.Shared.Droid.Renderers
             {
                 int availableWidth = textWidth - this.PaddingLeft - this.PaddingRight;
                 int availableHeight = textHeight - this.PaddingBottom - this.PaddingTop;
-                int wayToGo = availableWidth;
                 float spaceingmult = this.LineSpacingMultiplier;
                 float spaceingadd = this.LineSpacingExtra;
                 float targetTextSize = this.maxTextSize;
@@ -93,11 +92,10 @@ namespace RaldeVik.Shared.Droid.Renderers
                 {
                     // The layout wraps at the padded width, so only the height decides whether a
                     // size fits.
-                    StaticLayout layout = new StaticLayout(text, testPaint, wayToGo, Android.Text.Layout.Alignment.AlignNormal, spaceingmult, spaceingadd, true);
-                    int layoutHeight = layout.Height;
+                    StaticLayout layout = new StaticLayout(text, testPaint, availableWidth, Android.Text.Layout.Alignment.AlignNormal, spaceingmult, spaceingadd, true);
                     // Strictly less than: a layout exactly as tall as the space still counts as
                     // too big.
-                    if (layoutHeight < availableHeight)
+                    if (layout.Height < availableHeight)
                     {
                         //we're ok, this size fits
                         lines = layout.LineCount;

@@ -32,14 +32,12 @@ namespace RaldeVik.Shared.Droid.Renderers
                 // Entry keeps the default background.
                 if (Element is CustomEntry)
                 {
-                    int resID = Resource.Drawable.editTextStyle;
-                    Control.Background = Resources.GetDrawable(resID);
+                    Control.Background = Resources.GetDrawable(Resource.Drawable.editTextStyle);
                     Control.Gravity = GravityFlags.CenterVertical;
                 }
                 else if (Element is AbacusCustomEntry)
                 {
-                    int resID = Resource.Drawable.editTextStyle;
-                    Control.Background = Resources.GetDrawable(resID);
+                    Control.Background = Resources.GetDrawable(Resource.Drawable.editTextStyle);
                     Control.Gravity = GravityFlags.CenterVertical;
                 }
                 // Applies to every Entry this renderer draws, so the keyboard never opens the
