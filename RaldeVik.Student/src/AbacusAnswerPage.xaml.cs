@@ -70,7 +70,7 @@ namespace RaldeVik.Student
                             this._wordKeyboard.CurrentEntry = null;
                         }
                         this._wordKeyboard.IsVisible = false;
-                        this.SetGridHeight();
+                        this.SetGridColumnWidths();
                     }
                 }
             }
@@ -106,7 +106,7 @@ namespace RaldeVik.Student
             if (e != CustomKeyboard.KEY_HIDE)
                 return;
             this._wordKeyboard.IsVisible = false;
-            this.SetGridHeight();
+            this.SetGridColumnWidths();
             if (this._wordKeyboard.CurrentEntry != null)
             {
                 this._wordKeyboard.CurrentEntry.IsOnFocused = false;
@@ -125,7 +125,7 @@ namespace RaldeVik.Student
             }
         }
 
-        void SetGridHeight()
+        void SetGridColumnWidths()
         {
             if (this._wordKeyboard.IsVisible)
             {
@@ -153,7 +153,7 @@ namespace RaldeVik.Student
                 if (!this._wordKeyboard.IsVisible)
                 {
                     this._wordKeyboard.IsVisible = true;
-                    SetGridHeight();
+                    SetGridColumnWidths();
                 }
                 // The short delay lets the grid re-layout after the keyboard appears before
                 // scrolling, so the centre position uses the narrowed list.

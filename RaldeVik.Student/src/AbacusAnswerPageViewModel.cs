@@ -81,15 +81,15 @@ namespace RaldeVik.Student
                     var answerTitles = JsonConvert.DeserializeObject<List<AnswerTitleItem>>(answer);
                     _titleList.AddRange(answerTitles);
 
-                    foreach (var titles in answerTitles)
+                    foreach (var answerTitle in answerTitles)
                     {
                         // Code links each title back to its data entry, and submission regroups
                         // titles by this value.
-                        titles.Code = data.Id;
+                        answerTitle.Code = data.Id;
                         // Only the first blank of each title shows a number such as "3."; in
                         // single mode no blank is numbered.
                         var num = (!_initData.IsSingle) ? ((++count).ToString() + ".") : string.Empty;
-                        foreach (var blank in titles.Blanks)
+                        foreach (var blank in answerTitle.Blanks)
                         {
                             // RightAnswer holds the blank object itself, so submission and result
                             // matching find rows by reference, not by value.

@@ -59,7 +59,7 @@ namespace RaldeVik.Student
                 }
 
                 _wordKeyboard.IsVisible = false;
-                SetGridHeight();
+                SetGridColumnWidths();
                 return;
             }
             tView.IsOnFocused = true;
@@ -74,7 +74,7 @@ namespace RaldeVik.Student
                 return;
 
             _wordKeyboard.IsVisible = false;
-            SetGridHeight();
+            SetGridColumnWidths();
             if (_wordKeyboard.CurrentEntry != null)
             {
                 _wordKeyboard.CurrentEntry.IsOnFocused = false;
@@ -85,7 +85,7 @@ namespace RaldeVik.Student
         void Submit_Tapped(object sender, EventArgs e)
         {
             _wordKeyboard.IsVisible = false;
-            SetGridHeight();
+            SetGridColumnWidths();
             if (_wordKeyboard.CurrentEntry != null)
             {
                 _wordKeyboard.CurrentEntry.IsOnFocused = false;
@@ -153,11 +153,11 @@ namespace RaldeVik.Student
             {
                 _wordKeyboard.CurrentEntry = sender as TitleView;
                 _wordKeyboard.IsVisible = true;
-                SetGridHeight();
+                SetGridColumnWidths();
             }
         }
 
-        void SetGridHeight()
+        void SetGridColumnWidths()
         {
             // Column 1 holds the keyboard; 0.85* beside the default 1* column gives it roughly 46%
             // of the width, and zero absolute width hides it completely.

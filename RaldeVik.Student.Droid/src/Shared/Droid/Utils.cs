@@ -38,10 +38,10 @@ namespace RaldeVik.Shared.Droid
         {
             // Reads a brand-specific global setting. A missing key reads as 0, meaning buttons.
             // Any nonzero value counts as gestures.
-            return Settings.Global.GetInt(context.ContentResolver, GetDeviceInfo(), 0) != 0;
+            return Settings.Global.GetInt(context.ContentResolver, GetNavigationGestureSettingName(), 0) != 0;
         }
 
-        public static string GetDeviceInfo()
+        public static string GetNavigationGestureSettingName()
         {
             // Brands are compared case-insensitively. Empty and unlisted brands get the same key
             // as the first branch.
