@@ -140,11 +140,11 @@ namespace RaldeVik.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     // The command completes at once so the button is re-enabled while the
                     // confirmation dialog is open.
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                     if (currentNeedActivedType == NeedActivedType.ALL)
                     {
                         // The warning names whichever course is still inactive; if both are
@@ -207,14 +207,14 @@ namespace RaldeVik.Student
 
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     // Prevents a request with type -1 when the student has not chosen a course
                     // under ALL.
                     if (currentSelectType == -1)
                     {
                         await CoreMethods.DisplayAlert("提示", "请选择需要开卡的课程！", "确定");
-                        b.SetResult(true);
+                        tcs.SetResult(true);
                         return;
                     }
 
@@ -249,7 +249,7 @@ namespace RaldeVik.Student
                             if (!RaldeVikApp.LoginInfo.Actived || !RaldeVikApp.LoginInfo.Actived_zxs)
                             {
                                 await CoreMethods.DisplayAlert("提示", "本次开卡成功,请对另一门课程进行开卡！", "确定");
-                                b.SetResult(true);
+                                tcs.SetResult(true);
 
                                 return;
                             }
@@ -265,7 +265,7 @@ namespace RaldeVik.Student
                     {
                         await CoreMethods.DisplayAlert("提示", result.Data.ToString(), "确定");
                     }
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }
@@ -273,19 +273,19 @@ namespace RaldeVik.Student
         {
             get
             {
-                return new FreshAwaitCommand((a, b) =>
+                return new FreshAwaitCommand((obj, tcs) =>
                 {
                     try
                     {
                         // Non-numeric parameters leave the previous selection unchanged because
                         // the exception is swallowed.
-                        currentSelectType = Convert.ToInt16(a);
+                        currentSelectType = Convert.ToInt16(obj);
                     }
                     catch
                     {
 
                     }
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

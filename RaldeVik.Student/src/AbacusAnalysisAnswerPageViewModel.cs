@@ -77,11 +77,11 @@ namespace RaldeVik.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     // Closed with animation, unlike the activation page which pops without it.
                     await CoreMethods.PopPageModel(null, true, true);
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

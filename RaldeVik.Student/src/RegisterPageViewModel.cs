@@ -158,11 +158,11 @@ namespace RaldeVik.Student
         {
             get
             {
-                return new FreshAwaitCommand(async (a, b) =>
+                return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     await this.CoreMethods.PopPageModel(null, true, false);
 
-                    b.SetResult(true);
+                    tcs.SetResult(true);
                 });
             }
         }

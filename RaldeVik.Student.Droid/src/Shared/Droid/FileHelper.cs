@@ -34,21 +34,21 @@ namespace RaldeVik.Shared.Droid
         /// </summary>
         public async Task<bool> RequestStoragePermission()
         {
-            var flag = await Permissions.CheckStatusAsync<Permissions.StorageWrite>();
-            if (flag != PermissionStatus.Granted)
+            var writeStatus = await Permissions.CheckStatusAsync<Permissions.StorageWrite>();
+            if (writeStatus != PermissionStatus.Granted)
             {
-                flag = await Permissions.RequestAsync<Permissions.StorageWrite>();
-                if (flag != PermissionStatus.Granted)
+                writeStatus = await Permissions.RequestAsync<Permissions.StorageWrite>();
+                if (writeStatus != PermissionStatus.Granted)
                 {
                     return false;
                 }
             }
 
-            var flag2 = await Permissions.CheckStatusAsync<Permissions.StorageRead>();
-            if (flag2 != PermissionStatus.Granted)
+            var readStatus = await Permissions.CheckStatusAsync<Permissions.StorageRead>();
+            if (readStatus != PermissionStatus.Granted)
             {
-                flag2 = await Permissions.RequestAsync<Permissions.StorageRead>();
-                if (flag2 != PermissionStatus.Granted)
+                readStatus = await Permissions.RequestAsync<Permissions.StorageRead>();
+                if (readStatus != PermissionStatus.Granted)
                 {
                     return false;
                 }
