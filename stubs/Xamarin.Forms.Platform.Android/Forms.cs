@@ -196,8 +196,8 @@ namespace Xamarin.Forms.Platform.Android {
 	/// <summary>The device: a landscape phone, 1920×1080 pixels at density 2.</summary>
 	sealed class AndroidDeviceInfo : DeviceInfo {
 		public override Size PixelScreenSize => new Size (1920, 1080);
-		public override Size ScaledScreenSize => new Size (960, 540);
-		public override double ScalingFactor => 2;
+		public override Size ScaledScreenSize => new Size (Screen.Width, Screen.Height);
+		public override double ScalingFactor => Screen.Density;
 	}
 
 	/// <summary>The app's private storage (where Forms caches downloaded images): a folder of

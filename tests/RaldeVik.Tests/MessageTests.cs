@@ -1,13 +1,14 @@
 using System.Linq;
 using Com.Ixnotec.Nim.Api;
+using RaldeVik.Shared.Model;
 using Xunit;
 
 namespace RaldeVik.Tests
 {
     public class MessageTests
     {
-        static string Notice(int subType, string title, string msg, string content = "null") =>
-            $"im push {{\"id\":\"{title}{msg}\",\"type\":1,\"sub_type\":{subType},\"title\":\"{title}\",\"msg\":\"{msg}\",\"content\":{content}}}";
+        static string Notice(ImMessageSubType subType, string title, string msg, string content = "null") =>
+            $"im push {{\"id\":\"{title}{msg}\",\"type\":1,\"sub_type\":{(int)subType},\"title\":\"{title}\",\"msg\":\"{msg}\",\"content\":{content}}}";
 
         static Device LoggedIn()
         {
@@ -19,8 +20,8 @@ namespace RaldeVik.Tests
         public void SchoolMessagesArriveAreNotifiedOpenedAndDeleted()
         {
             using var device = LoggedIn();
-            device.Host(Notice(4, "张老师", "明天交作业", "{\"content_type\":0,\"display_content\":\"明天请把练习单带来\"}")).Sees("(notification) 张老师: 明天交作业");
-            device.Host(Notice(4, "李老师", "看视频", "{\"content_type\":1,\"attach_data\":\"https://api.example/notice.html\"}")).Sees("李老师");
+            device.Host(Notice(ImMessageSubType.CommonMessage, "张老师", "明天交作业", "{\"content_type\":0,\"display_content\":\"明天请把练习单带来\"}")).Sees("(notification) 张老师: 明天交作业");
+            device.Host(Notice(ImMessageSubType.CommonMessage, "李老师", "看视频", "{\"content_type\":1,\"attach_data\":\"https://api.example/notice.html\"}")).Sees("李老师");
             Assert.Equal(2, Student.GlobalData.Current.NewMessageCount);
 
             device.Tap("张老师").Sees("明天请把练习单带来").Tap("确定");
@@ -38,10 +39,10 @@ namespace RaldeVik.Tests
             using var device = LoggedIn();
             device.Server.State.Edit(d => d.Students.Single(s => s.Id == "10001").CourseName_zxs = "奥数");
             device.Server.State.Edit(d => d.Students.Single(s => s.Id == "10001").Actived_zxs = false);
-            device.Host(Notice(3, "系统消息", "班级课程已变更")).Sees("AbacusActivateCardPage").Sees("奥数");
+            device.Host(Notice(ImMessageSubType.ClassUpgrade, "系统消息", "班级课程已变更")).Sees("AbacusActivateCardPage").Sees("奥数");
 
             device.Server.State.Edit(d => d.Students.Single(s => s.Id == "10001").Stopped = true);
-            device.Host(Notice(1, "系统消息", "账号已停用")).Sees("请重新登录").Tap("确定").Sees("LoginPage");
+            device.Host(Notice(ImMessageSubType.AccountStop, "系统消息", "账号已停用")).Sees("请重新登录").Tap("确定").Sees("LoginPage");
         }
 
         [Fact]

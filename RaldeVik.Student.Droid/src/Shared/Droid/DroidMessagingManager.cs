@@ -279,7 +279,7 @@ namespace RaldeVik.Shared.Droid
                 .SetWhen(JavaSystem.CurrentTimeMillis())
                 .SetShowWhen(true)
                 .SetContentIntent(topActivityPendingIntent)
-                .SetDefaults(-1);
+                .SetDefaults((int)NotificationDefaults.All);
 
 
             var notificationManager = (NotificationManager)Platform.AppContext.GetSystemService(Context.NotificationService);
