@@ -6,8 +6,8 @@ using Xunit;
 namespace RaldeVik.Tests
 {
     /// <summary>
-    /// The binding assembly: a Java object reaches managed code through the binding's invoker, which checks the
-    /// object's Java class before wrapping it.
+    /// The binding assembly: a Java object reaches managed code through the binding's invoker,
+    /// which checks the object's Java class before wrapping it.
     /// </summary>
     public class BindingTests
     {
